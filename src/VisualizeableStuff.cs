@@ -65,16 +65,16 @@ using CsGL.OpenGL;
 			relative_error = (float) (Math.Abs(OV - Data.BF_OV)/Data.BF_OV)*100.0f;
 
 			if (relative_error < Data.ST_Contour_Map[0]/10.0f)
-				OpenGL.glColor4f((float) Data.Color_GOOD[0], (float) Data.Color_GOOD[1], (float) Data.Color_GOOD[2], alpha);
+				OpenGL.glColor4f((float) Data.Color_GOOD[0]/255.0f, (float) Data.Color_GOOD[1]/255.0f, (float) Data.Color_GOOD[2]/255.0f, alpha);
 			else if (relative_error < Data.ST_Contour_Map[1]/10.0f)
-				OpenGL.glColor4f((float) Data.Color_MEDIUM[0], (float) Data.Color_MEDIUM[1], (float) Data.Color_MEDIUM[2], alpha);
+				OpenGL.glColor4f((float) Data.Color_MEDIUM[0]/255.0f, (float) Data.Color_MEDIUM[1]/255.0f, (float) Data.Color_MEDIUM[2]/255.0f, alpha);
 			else if (relative_error < Data.ST_Contour_Map[2]/10.0f)
-				OpenGL.glColor4f((float) Data.Color_BAD[0], (float) Data.Color_BAD[1], (float) Data.Color_BAD[2], alpha);
+				OpenGL.glColor4f((float) Data.Color_BAD[0]/255.0f, (float) Data.Color_BAD[1]/255.0f, (float) Data.Color_BAD[2]/255.0f, alpha);
 			else
 			{
 				// Alpha 0 makes an out-of-range result invisible under the blend function set in
 				// InitGLContext.
-				OpenGL.glColor4f((float) Data.Color_BACKGROUND[0], (float) Data.Color_BACKGROUND[1],  (float)Data.Color_BACKGROUND[2], 0.0f);
+				OpenGL.glColor4f((float) Data.Color_BACKGROUND[0]/255.0f, (float) Data.Color_BACKGROUND[1]/255.0f,  (float)Data.Color_BACKGROUND[2]/255.0f, 0.0f);
 				return false;
 			}
 

@@ -1,8 +1,5 @@
 using System.Windows.Forms;
-using CsGL;
 using CsGL.OpenGL;
-using CsGL.GLU;
-using CsGL.Win32;
 
 public class Viz_AlgorithmSpecific : VisualizeableStuff 
 {

@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
-using CSGL;
-using CSGL.Vector;
 
 namespace Visualizer
 {

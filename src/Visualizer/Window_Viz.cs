@@ -82,12 +82,14 @@ namespace Visualizer
 
             // The event bars take run index 0 and 1 and sit inside the two bottom panels. They are
             // not MDI children and cannot be closed through Show/Hide.
-            EventBar1 = new Viz_EventBar(Data, twoTrajectories.Panel1.Width, twoTrajectories.Panel1.Height, 0);
+            // Their size is read through Size: Mono's panels report a Width and Height of 0 until
+            // they are shown.
+            EventBar1 = new Viz_EventBar(Data, twoTrajectories.Panel1.Size.Width, twoTrajectories.Panel1.Size.Height, 0);
             EventBar1.Dock = DockStyle.Fill;
             EventBar1.Click += new EventHandler(activate_EB_options);
             twoTrajectories.Panel1.Controls.Add(EventBar1);
 
-            EventBar2 = new Viz_EventBar(Data, twoTrajectories.Panel2.Width, twoTrajectories.Panel2.Height, 1);
+            EventBar2 = new Viz_EventBar(Data, twoTrajectories.Panel2.Size.Width, twoTrajectories.Panel2.Size.Height, 1);
             EventBar2.Dock = DockStyle.Fill;
             EventBar2.Click += new EventHandler(activate_EB_options);
             twoTrajectories.Panel2.Controls.Add(EventBar2);
@@ -1295,8 +1297,10 @@ namespace Visualizer
             // Visualization_Active.
             w.Top = Data.Top[index];
             w.Left = Data.Left[index];
-            w.Width = Data.Width[index];
-            w.Height = Data.Height[index];
+            // Windows keeps a form at its MinimumSize, Mono does not, so the -1 sizes of a file
+            // the wizard made are raised to it here.
+            w.Width = Math.Max(Data.Width[index], w.MinimumSize.Width);
+            w.Height = Math.Max(Data.Height[index], w.MinimumSize.Height);
         }
 
         public void SaveWindowPositions()

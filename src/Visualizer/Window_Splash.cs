@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace Visualizer
+{
+    public class Window_Splash : Form
+    {
+    }
+}

@@ -1,0 +1,60 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Visualizer.Tests
+{
+    public class WizardTests
+    {
+        /// <summary>
+        /// The shipped RunLogs through every stage of the wizard: TS as RunLog1, SA as RunLog2, the
+        /// TSP instance as problem specific data, saved with the first save choice.
+        /// </summary>
+        public static string Convert(string vizFile)
+        {
+            Window_Wizard wizard = new Window_Wizard();
+            Gui.WhenDialogOpens(form =>
+            {
+                ListBox runLogs = Gui.Get<ListBox>(wizard, "lstRunLogs");
+                runLogs.Items.Add("rand25_TS");
+                runLogs.Items.Add("rand25_SA");
+                typeof(Window_Wizard).GetField("CurrentDirectory", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(wizard, Gui.LogFiles);
+                for (int stage = 0; stage < 6; stage++)
+                    Gui.Click(wizard, "cmdNext");
+                ListView choice = Gui.Get<ListView>(wizard, "lstViewRunLogs");
+                foreach (string runLog in new[] { "rand25_TS", "rand25_SA" })
+                {
+                    ListViewItem item = choice.FindItemWithText(runLog);
+                    item.Selected = true;
+                    Gui.Click(wizard, runLog == "rand25_TS" ? "cmdSetAsRunLog1" : "cmdSetAsRunLog2");
+                    item.Selected = false;
+                }
+                Gui.Click(wizard, "cmdNext");
+                Gui.Click(wizard, "cmdNext");
+                Gui.ChooseFile(Gui.Get<OpenFileDialog>(wizard, "openFileDialog"), Path.Combine(Gui.LogFiles, "rand25.tsp"));
+                Gui.Click(wizard, "cmdBrowsePS");
+                Gui.Click(wizard, "cmdNext");
+                Gui.ChooseFile(Gui.Get<SaveFileDialog>(wizard, "saveFileDialog"), vizFile);
+                Gui.Click(wizard, "cmdSaveChoice1");
+            });
+            return wizard.ShowWizard(new DataCollection());
+        }
+
+        [Fact]
+        public void ConvertsTheShippedRunLogsIntoAVizFile()
+        {
+            string vizFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".viz");
+            Assert.Equal(vizFile, Convert(vizFile));
+
+            DataCollection data = new DataCollection();
+            data.LoadViz(vizFile);
+            Assert.Equal(new[] { "TS", "SA" }, data.Solver_Name);
+            Assert.Equal(new[] { 300, 600 }, data.Number_of_Entries);
+            Assert.True(data.Support_Visual_Comparison);
+            Assert.True(data.AP_Size > 3);
+            Assert.True(data.ProblemSpecific_Supported);
+            Assert.Equal(25, data.TSP_X.Length);
+        }
+    }
+}
