@@ -731,6 +731,8 @@ namespace Visualizer {
             //
             // splitContainerGood
             //
+            // The three splitters hold Panel1 fixed: with no fixed panel Mono keeps each distance as
+            // a fraction of the height and reads it back a pixel short (25 comes back as 24).
             splitContainerGood.BorderStyle = BorderStyle.FixedSingle;
             helpProvider.SetHelpString(splitContainerGood, resources.GetString("splitContainerGood.HelpString"));
             splitContainerGood.Location = new Point(6, 16);
@@ -739,6 +741,7 @@ namespace Visualizer {
             splitContainerGood.Panel1.BackColor = Color.RoyalBlue;
             helpProvider.SetHelpString(splitContainerGood.Panel1, "");
             helpProvider.SetShowHelp(splitContainerGood.Panel1, true);
+            splitContainerGood.FixedPanel = FixedPanel.Panel1;
             splitContainerGood.Panel1MinSize = 1;
             splitContainerGood.Panel2.Controls.Add(splitContainerAverage);
             splitContainerGood.Panel2MinSize = 1;
@@ -759,6 +762,7 @@ namespace Visualizer {
             splitContainerAverage.Panel1.BackColor = Color.LawnGreen;
             helpProvider.SetHelpString(splitContainerAverage.Panel1, "");
             helpProvider.SetShowHelp(splitContainerAverage.Panel1, true);
+            splitContainerAverage.FixedPanel = FixedPanel.Panel1;
             splitContainerAverage.Panel1MinSize = 1;
             splitContainerAverage.Panel2.Controls.Add(splitContainerBad);
             splitContainerAverage.Panel2MinSize = 1;
@@ -777,6 +781,7 @@ namespace Visualizer {
             splitContainerBad.Name = "splitContainerBad";
             splitContainerBad.Orientation = Orientation.Horizontal;
             splitContainerBad.Panel1.BackColor = Color.Yellow;
+            splitContainerBad.FixedPanel = FixedPanel.Panel1;
             splitContainerBad.Panel1MinSize = 1;
             splitContainerBad.Panel2.BackColor = Color.Silver;
             splitContainerBad.Panel2MinSize = 1;
@@ -1450,6 +1455,7 @@ namespace Visualizer {
             cmdExplainILS.TabIndex = 11;
             cmdExplainILS.Text = "Explain &Iterated Local Search !!";
             cmdExplainILS.UseVisualStyleBackColor = true;
+            cmdExplainILS.Click += new EventHandler(cmdExplainILS_Click);
             //
             // label6
             //
@@ -1483,6 +1489,7 @@ namespace Visualizer {
             cmdExplainSA.TabIndex = 10;
             cmdExplainSA.Text = "Explain &Simulated Annealing !!";
             cmdExplainSA.UseVisualStyleBackColor = true;
+            cmdExplainSA.Click += new EventHandler(cmdExplainSA_Click);
             //
             // label9
             //

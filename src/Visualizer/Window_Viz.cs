@@ -365,6 +365,9 @@ namespace Visualizer
         private ToolStripMenuItem OV_DetailedAnalysisTSMI;
         private ToolStripSeparator toolStripMenuItem14;
         private ToolStripMenuItem hideAlgorithmProblemSpecificVisualizationTSMI;
+        private ToolStripMenuItem cascadeTSMI;
+        private ToolStripMenuItem tileHorizontalTSMI;
+        private ToolStripMenuItem tileVerticalTSMI;
         private ToolStripMenuItem PS_OnlyTSMI;
         private ToolStripMenuItem ST_OnlyTSMI;
         private ToolStripMenuItem OV_OnlyTSMI;
@@ -2218,6 +2221,9 @@ namespace Visualizer
             this.toolStripMenuItem12 = new System.Windows.Forms.ToolStripSeparator();
             this.basicWindowLayoutTSMI = new System.Windows.Forms.ToolStripMenuItem();
             this.hideAlgorithmProblemSpecificVisualizationTSMI = new System.Windows.Forms.ToolStripMenuItem();
+            this.cascadeTSMI = new System.Windows.Forms.ToolStripMenuItem();
+            this.tileHorizontalTSMI = new System.Windows.Forms.ToolStripMenuItem();
+            this.tileVerticalTSMI = new System.Windows.Forms.ToolStripMenuItem();
             this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.explainThisTSMI = new System.Windows.Forms.ToolStripMenuItem();
             this.questionsAboutLocalSearchBehaviorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -2780,7 +2786,10 @@ namespace Visualizer
             this.PS_OnlyTSMI,
             this.toolStripMenuItem12,
             this.basicWindowLayoutTSMI,
-            this.hideAlgorithmProblemSpecificVisualizationTSMI});
+            this.hideAlgorithmProblemSpecificVisualizationTSMI,
+            this.cascadeTSMI,
+            this.tileHorizontalTSMI,
+            this.tileVerticalTSMI});
             this.windowToolStripMenuItem.Name = "windowToolStripMenuItem";
             this.windowToolStripMenuItem.Size = new System.Drawing.Size(57, 21);
             this.windowToolStripMenuItem.Text = "&Window";
@@ -2846,6 +2855,27 @@ namespace Visualizer
             this.hideAlgorithmProblemSpecificVisualizationTSMI.Size = new System.Drawing.Size(331, 22);
             this.hideAlgorithmProblemSpecificVisualizationTSMI.Text = "&Without Algorithm && Problem Specific";
             this.hideAlgorithmProblemSpecificVisualizationTSMI.Click += new System.EventHandler(this.hideAlgorithmProblemSpecificVisualizationTSMI_Click);
+            // 
+            // cascadeTSMI
+            // 
+            this.cascadeTSMI.Name = "cascadeTSMI";
+            this.cascadeTSMI.Size = new System.Drawing.Size(331, 22);
+            this.cascadeTSMI.Text = "&Cascade";
+            this.cascadeTSMI.Click += new System.EventHandler(this.cascadeTSMI_Click);
+            // 
+            // tileHorizontalTSMI
+            // 
+            this.tileHorizontalTSMI.Name = "tileHorizontalTSMI";
+            this.tileHorizontalTSMI.Size = new System.Drawing.Size(331, 22);
+            this.tileHorizontalTSMI.Text = "Tile &Horizontal";
+            this.tileHorizontalTSMI.Click += new System.EventHandler(this.tileHorizontalTSMI_Click);
+            // 
+            // tileVerticalTSMI
+            // 
+            this.tileVerticalTSMI.Name = "tileVerticalTSMI";
+            this.tileVerticalTSMI.Size = new System.Drawing.Size(331, 22);
+            this.tileVerticalTSMI.Text = "Tile &Vertical";
+            this.tileVerticalTSMI.Click += new System.EventHandler(this.tileVerticalTSMI_Click);
             // 
             // helpToolStripMenuItem
             // 

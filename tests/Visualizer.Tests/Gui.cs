@@ -1,8 +1,12 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
+using CsGL.OpenGL;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -18,18 +22,37 @@ namespace Visualizer.Tests
         public static readonly string LogFiles = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log Files");
 
         /// <summary>
-        /// Runs answer once on the next modal form that opens and has an accept button.
+        /// What the program threw inside its message loop, where Windows Forms would show it to
+        /// the user and carry on.
+        /// </summary>
+        public static readonly List<Exception> Errors = new List<Exception>();
+
+        static Gui()
+        {
+            Application.ThreadException += (s, e) => Errors.Add(e.Exception);
+        }
+
+        /// <summary>
+        /// Runs answer once on the next modal dialog that opens.
         /// </summary>
         public static void WhenDialogOpens(Action<Form> answer)
         {
-            Timer timer = new Timer { Interval = 50 };
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
                 if (dialog == null)
                     return;
                 timer.Dispose();
-                answer(dialog);
+                try
+                {
+                    answer(dialog);
+                }
+                catch (Exception ex)
+                {
+                    Errors.Add(ex);
+                    dialog.Close();
+                }
             };
             timer.Start();
         }
@@ -43,14 +66,72 @@ namespace Visualizer.Tests
             WhenDialogOpens(dialog => ((Button)dialog.AcceptButton).PerformClick());
         }
 
+        /// <summary>
+        /// Answers the next dialog (a message box, say) with the button of this text, and keeps
+        /// what the dialog said.
+        /// </summary>
+        public static void Answer(string button, List<string> said = null)
+        {
+            WhenDialogOpens(dialog =>
+            {
+                if (said != null)
+                    said.AddRange(All(dialog).Select(c => c.Text));
+                All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
+            });
+        }
+
+        public static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control child in All(c))
+                    yield return child;
+            }
+        }
+
         public static T Get<T>(object owner, string field)
         {
             return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(owner);
         }
 
-        public static void Click(object owner, string button)
+        public static void Click(object owner, string item)
         {
-            Get<Button>(owner, button).PerformClick();
+            object control = Get<object>(owner, item);
+            if (control is ToolStripItem)
+                ((ToolStripItem)control).PerformClick();
+            else
+                ((Button)control).PerformClick();
+            Wait(50);
+        }
+
+        /// <summary>
+        /// Lets the message loop run, so timers tick and windows paint.
+        /// </summary>
+        public static void Wait(int milliseconds)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            do
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            } while (DateTime.Now < end);
+        }
+
+        /// <summary>
+        /// True when the view's picture holds more than its background colour.
+        /// </summary>
+        public static bool Drawn(OpenGLControl view)
+        {
+            using (Bitmap picture = (Bitmap)view.Context.ToImage())
+            {
+                Color background = picture.GetPixel(0, 0);
+                for (int x = 0; x < picture.Width; x++)
+                    for (int y = 0; y < picture.Height; y++)
+                        if (picture.GetPixel(x, y) != background)
+                            return true;
+            }
+            return false;
         }
 
         public static string CopyOfDefaultViz()
