@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.IO;
 using System.Windows.Forms;
 
 namespace Visualizer
@@ -21,7 +22,8 @@ namespace Visualizer
                 {
                     g.CopyFromScreen(bounds.Location, Point.Empty, bounds.Size);
                 }
-                image.Save(filename, format);
+                using (FileStream stream = File.Create(filename))
+                    image.Save(stream, format);
             }
         }
     }

@@ -264,31 +264,31 @@ namespace Visualizer
             Image im;
 
             im = window_visualization[Data._ST].Visualization.Context.ToImage();
-            im.Save(Path.GetDirectoryName(Application.ExecutablePath) + "\\Screen Shots\\" + "00_SearchTrajectory.png", ImageFormat.Png);
+            SaveImage(im, Path.GetDirectoryName(Application.ExecutablePath) + "\\Screen Shots\\" + "00_SearchTrajectory.png", ImageFormat.Png);
             im.Dispose();
 
             im = window_visualization[Data._OV].Visualization.Context.ToImage();
-            im.Save(Path.GetDirectoryName(Application.ExecutablePath) + "\\Screen Shots\\" + "01_ObjectiveValue.png", ImageFormat.Png);
+            SaveImage(im, Path.GetDirectoryName(Application.ExecutablePath) + "\\Screen Shots\\" + "01_ObjectiveValue.png", ImageFormat.Png);
             im.Dispose();
 
             im = window_visualization[Data._FDC].Visualization.Context.ToImage();
-            im.Save(Path.GetDirectoryName(Application.ExecutablePath) + "\\Screen Shots\\" + "02_FitnessDistanceCorrelation.png", ImageFormat.Png);
+            SaveImage(im, Path.GetDirectoryName(Application.ExecutablePath) + "\\Screen Shots\\" + "02_FitnessDistanceCorrelation.png", ImageFormat.Png);
             im.Dispose();
 
             im = EventBar1.Context.ToImage();
-            im.Save(Path.GetDirectoryName(Application.ExecutablePath) + "\\Screen Shots\\" + "03_EventBar1.png", ImageFormat.Png);
+            SaveImage(im, Path.GetDirectoryName(Application.ExecutablePath) + "\\Screen Shots\\" + "03_EventBar1.png", ImageFormat.Png);
             im.Dispose();
 
             im = EventBar2.Context.ToImage();
-            im.Save(Path.GetDirectoryName(Application.ExecutablePath) + "\\Screen Shots\\" + "03_EventBar2.png", ImageFormat.Png);
+            SaveImage(im, Path.GetDirectoryName(Application.ExecutablePath) + "\\Screen Shots\\" + "03_EventBar2.png", ImageFormat.Png);
             im.Dispose();
 
             im = window_visualization[Data._AS].Visualization.Context.ToImage();
-            im.Save(Path.GetDirectoryName(Application.ExecutablePath) + "\\Screen Shots\\" + "04_AlgorithmSpecific.png", ImageFormat.Png);
+            SaveImage(im, Path.GetDirectoryName(Application.ExecutablePath) + "\\Screen Shots\\" + "04_AlgorithmSpecific.png", ImageFormat.Png);
             im.Dispose();
 
             im = window_visualization[Data._PS].Visualization.Context.ToImage();
-            im.Save(Path.GetDirectoryName(Application.ExecutablePath) + "\\Screen Shots\\" + "05_ProblemSpecific.png", ImageFormat.Png);
+            SaveImage(im, Path.GetDirectoryName(Application.ExecutablePath) + "\\Screen Shots\\" + "05_ProblemSpecific.png", ImageFormat.Png);
             im.Dispose();
 
             // MAY NOT WORK IF THE WINDOW IS MINIMISED
@@ -301,6 +301,16 @@ namespace Visualizer
 
             Status(-1, "Screenshots saved...");
             Unblock();
+        }
+
+        /// <summary>
+        /// Image.Save(string) hands the path to native GDI+, where MONO_IOMAP does not turn the
+        /// backslashes into folders; a stream opened here does.
+        /// </summary>
+        private static void SaveImage(Image im, string filename, ImageFormat format)
+        {
+            using (FileStream stream = File.Create(filename))
+                im.Save(stream, format);
         }
 
         private ToolStripSeparator toolStripMenuItem2;
@@ -1994,15 +2004,17 @@ namespace Visualizer
             Block();
             // Only runs whose focus marker is visible move. The test keeps Value below
             // Number_of_Entries, which is the bar's Maximum + 1. Setting Value in code does not
-            // raise Scroll, so the handler is called directly.
+            // raise Scroll, so the handler is called directly. Bar 2 steps from where it stood
+            // before: when linked, bar 1's handler has already moved it.
+            int from2 = iterationBar2.Value;
             if (focus1.Visible && (iterationBar1.Value + Data.Playback_Step_Increment) < (Data.Number_of_Entries[0]))
             {
                 iterationBar1.Value += Data.Playback_Step_Increment;
                 iterationBar1_Scroll(sender, e);
             }
-            if (focus2.Visible && (iterationBar2.Value + Data.Playback_Step_Increment) < (Data.Number_of_Entries[1]))
+            if (focus2.Visible && (from2 + Data.Playback_Step_Increment) < (Data.Number_of_Entries[1]))
             {
-                iterationBar2.Value += Data.Playback_Step_Increment;
+                iterationBar2.Value = from2 + Data.Playback_Step_Increment;
                 iterationBar2_Scroll(sender, e);
             }
             Unblock();
@@ -2013,14 +2025,15 @@ namespace Visualizer
         private void backwardTSMI_Click(object sender, EventArgs e)
         {
             Block();
+            int from2 = iterationBar2.Value;
             if (focus1.Visible && (iterationBar1.Value - Data.Playback_Step_Increment) >= 0)
             {
                 iterationBar1.Value -= Data.Playback_Step_Increment;
                 iterationBar1_Scroll(sender, e);
             }
-            if (focus2.Visible && (iterationBar2.Value - Data.Playback_Step_Increment) >= 0)
+            if (focus2.Visible && (from2 - Data.Playback_Step_Increment) >= 0)
             {
-                iterationBar2.Value -= Data.Playback_Step_Increment;
+                iterationBar2.Value = from2 - Data.Playback_Step_Increment;
                 iterationBar2_Scroll(sender, e);
             }
             Unblock();
@@ -2091,6 +2104,7 @@ namespace Visualizer
             window_informationcenter.ShowAppropriateText(40);
             Window_TagInformation w = new Window_TagInformation();
             w.ShowTagInformation(Data, Left + splitContainer.Panel2.Left, Top + (splitContainer.Top));
+            UpdateAll();
         }
 
         private void explainThisVisualizationTSMI_Click(object sender, EventArgs e)

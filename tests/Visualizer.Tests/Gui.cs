@@ -67,27 +67,11 @@ namespace Visualizer.Tests
         }
 
         /// <summary>
-        /// Answers the next dialog (a message box, say) with the button of this text, and keeps
-        /// what the dialog said.
+        /// Answers the next dialog (a message box, say) with the button of this text.
         /// </summary>
-        public static void Answer(string button, List<string> said = null)
+        public static void Answer(string button)
         {
-            WhenDialogOpens(dialog =>
-            {
-                if (said != null)
-                    said.AddRange(All(dialog).Select(c => c.Text));
-                All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
-            });
-        }
-
-        public static IEnumerable<Control> All(Control parent)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                yield return c;
-                foreach (Control child in All(c))
-                    yield return child;
-            }
+            WhenDialogOpens(dialog => dialog.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick());
         }
 
         public static T Get<T>(object owner, string field)
