@@ -56,5 +56,16 @@ namespace Visualizer.Tests
             Assert.True(data.ProblemSpecific_Supported);
             Assert.Equal(25, data.TSP_X.Length);
         }
+
+        [Fact]
+        public void DistancesCountMissingEdgesOrDifferingPositions()
+        {
+            using (Window_Wizard wizard = new Window_Wizard())
+            {
+                Assert.Equal(20, wizard.bond_permutation_edge_distance(new[] { 0, 1, 2, 3 }, new[] { 0, 2, 1, 3 }));
+                Assert.Equal(0, wizard.bond_permutation_edge_distance(new[] { 0, 1, 2, 3 }, new[] { 2, 1, 0, 3 }));
+                Assert.Equal(20, wizard.hamming_exact_distance(new[] { 1, 2, 3, 4 }, new[] { 1, 3, 2, 4 }));
+            }
+        }
     }
 }
