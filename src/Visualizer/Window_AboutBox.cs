@@ -7,7 +7,6 @@ namespace Visualizer
 {
     public class Window_AboutBox : Form
     {
-        private System.ComponentModel.IContainer components = null;
         private Label lblProduct;
         private Label lblVersion;
         private Label lblDescription;
@@ -19,15 +18,6 @@ namespace Visualizer
 
             // The same version that Window_Viz puts in its title.
             lblVersion.Text = String.Format("Version {0}", Assembly.GetExecutingAssembly().GetName().Version.ToString());
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

@@ -10,7 +10,6 @@ namespace Visualizer
     /// </summary>
     public class Window_ActivateViz : Form
     {
-        private System.ComponentModel.IContainer components = null;
         private Label lblKey;
         private TextBox txtKey;
         private Label lblMessage;
@@ -25,15 +24,6 @@ namespace Visualizer
         private void cmdActivate_Click(object sender, EventArgs e)
         {
             lblMessage.Text = "The activation key could not be confirmed. Viz is not activated.";
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

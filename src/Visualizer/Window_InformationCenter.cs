@@ -13,7 +13,6 @@ namespace Visualizer
         private DataCollection Data;
         private ExpertSystem Expert;
 
-        private System.ComponentModel.IContainer components = null;
         private TabControl tabControl;
         private TabPage tabPageSummary;
         private TabPage tabPageSolutionQuality;
@@ -78,15 +77,6 @@ namespace Visualizer
         {
             txtSummary.BackColor = txtSolutionQuality.BackColor = txtFDC.BackColor = txtRunTime.BackColor =
                 txtDetails.BackColor = txtTag.BackColor = NewBackColor;
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

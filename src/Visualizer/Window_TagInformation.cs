@@ -10,7 +10,6 @@ namespace Visualizer
     /// </summary>
     public class Window_TagInformation : Form
     {
-        private System.ComponentModel.IContainer components = null;
         private Label lblTagRun1;
         private Label lblTagRun2;
         private TextBox txtTagRun1;
@@ -45,15 +44,6 @@ namespace Visualizer
                 if (Data.Support_Visual_Comparison)
                     Data.Tag[1][Data.Current_Iteration[1]] = txtTagRun2.Text;
             }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

@@ -118,6 +118,15 @@ namespace Visualizer.Tests
             return false;
         }
 
+        /// <summary>
+        /// Asserts that this section of the information centre shows the text.
+        /// </summary>
+        public static void AssertShows(Window_InformationCenter center, string section, string text)
+        {
+            TabPage page = Get<TabControl>(center, "tabControl").TabPages.Cast<TabPage>().Single(p => p.Text == section);
+            Assert.Contains(text, page.Controls[0].Text);
+        }
+
         public static string CopyOfDefaultViz()
         {
             string copy = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".viz");

@@ -8,12 +8,6 @@ namespace Visualizer.Tests
 {
     public class InformationCenterTests
     {
-        public static void AssertShows(Window_InformationCenter center, string section, string text)
-        {
-            TabPage page = Gui.Get<TabControl>(center, "tabControl").TabPages.Cast<TabPage>().Single(p => p.Text == section);
-            Assert.Contains(text, page.Controls[0].Text);
-        }
-
         [Fact]
         public void ShowsTheAnalysisAndPicksTheSectionForAnId()
         {
@@ -21,16 +15,16 @@ namespace Visualizer.Tests
             data.LoadViz(Path.Combine(Gui.LogFiles, "default.viz"));
             using (Window_InformationCenter center = new Window_InformationCenter(data))
             {
-                AssertShows(center, "Summary", "[Tabu Search (TS)] - Run 1 and [Simulated Annealing (SA)] - Run 2");
-                AssertShows(center, "Quality", "[Run 1] found [better] `best found' objective value than [Run 2]");
-                AssertShows(center, "Time", "[TS] for Run 1 ([300] iter(s))");
-                AssertShows(center, "Details", "Highlight AP Mode is not active.");
+                Gui.AssertShows(center, "Summary", "[Tabu Search (TS)] - Run 1 and [Simulated Annealing (SA)] - Run 2");
+                Gui.AssertShows(center, "Quality", "[Run 1] found [better] `best found' objective value than [Run 2]");
+                Gui.AssertShows(center, "Time", "[TS] for Run 1 ([300] iter(s))");
+                Gui.AssertShows(center, "Details", "Highlight AP Mode is not active.");
 
                 data.Current_Iteration[1] = 5;
                 data.Tag[1][5] = "restart";
                 center.UpdateExpertSystem(true);
-                AssertShows(center, "Details", "Run [2], Iteration [6]");
-                AssertShows(center, "Tag", "Current Iteration of Run 2: [restart]");
+                Gui.AssertShows(center, "Details", "Run [2], Iteration [6]");
+                Gui.AssertShows(center, "Tag", "Current Iteration of Run 2: [restart]");
 
                 TabControl sections = Gui.Get<TabControl>(center, "tabControl");
                 foreach (var pick in new[] { Tuple.Create(data._OV, "Quality"), Tuple.Create(data._FDC, "FDC"), Tuple.Create(20, "Time"),

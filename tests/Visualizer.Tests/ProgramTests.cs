@@ -152,10 +152,10 @@ namespace Visualizer.Tests
         [Fact]
         public void InformationCenterFollowsTheIterationAndTheActiveView()
         {
-            InformationCenterTests.AssertShows(viz.window_informationcenter, "Summary", "[rand25] of size [25]");
+            Gui.AssertShows(viz.window_informationcenter, "Summary", "[rand25] of size [25]");
             Gui.Click(viz, "forwardTSMI");
             Assert.Equal(1, data.Current_Iteration[0]);
-            InformationCenterTests.AssertShows(viz.window_informationcenter, "Details", "Run [1], Iteration [2]");
+            Gui.AssertShows(viz.window_informationcenter, "Details", "Run [1], Iteration [2]");
 
             viz.window_visualization[data._FDC].Activate();
             Gui.Wait(100);
@@ -249,7 +249,7 @@ namespace Visualizer.Tests
             Gui.Click(viz, "tagThisIterationTSMI");
             Assert.Equal("first 2-opt move", data.Tag[0][1]);
             Assert.Equal("annealing starts", data.Tag[1][1]);
-            InformationCenterTests.AssertShows(viz.window_informationcenter, "Tag", "[first 2-opt move]");
+            Gui.AssertShows(viz.window_informationcenter, "Tag", "[first 2-opt move]");
 
             Gui.WhenDialogOpens(dialog =>
             {

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -53,6 +54,10 @@ namespace Visualizer.Tests
             Assert.Equal(new[] { 300, 600 }, data.Number_of_Entries);
             Assert.True(data.Support_Visual_Comparison);
             Assert.True(data.AP_Size > 3);
+            Assert.Equal(new[] { 0, 0 }, data.AP_Coordinate[0]);
+            Assert.Contains(data.AP_Coordinate, point => point[1] != 0);
+            Assert.Contains(data.Coordinate[1], point => point[0] != data.Coordinate[1][0][0]);
+            Assert.Equal(4109, data.BF_OV);
             Assert.True(data.ProblemSpecific_Supported);
             Assert.Equal(25, data.TSP_X.Length);
         }
