@@ -2004,8 +2004,8 @@ namespace Visualizer
             Block();
             // Only runs whose focus marker is visible move. The test keeps Value below
             // Number_of_Entries, which is the bar's Maximum + 1. Setting Value in code does not
-            // raise Scroll, so the handler is called directly. Bar 2 steps from where it stood
-            // before: when linked, bar 1's handler has already moved it.
+            // raise Scroll, so the handler is called directly.
+            // Bar 2 steps from where it stood before: when linked, bar 1's handler has moved it.
             int from2 = iterationBar2.Value;
             if (focus1.Visible && (iterationBar1.Value + Data.Playback_Step_Increment) < (Data.Number_of_Entries[0]))
             {
