@@ -60,6 +60,20 @@ namespace Visualizer.Tests
             Assert.Equal(4109, data.BF_OV);
             Assert.True(data.ProblemSpecific_Supported);
             Assert.Equal(25, data.TSP_X.Length);
+
+            // Its window sizes are unset (-1): File > Open still lays out and draws every view.
+            Gui.Errors.Clear();
+            using (Window_Viz viz = new Window_Viz(new[] { Gui.CopyOfDefaultViz() }))
+            {
+                viz.Show();
+                Gui.ChooseFile(Gui.Get<OpenFileDialog>(viz, "openFileDialog"), vizFile);
+                Gui.Click(viz, "openVizVisualDataFileTSMI");
+                Gui.Wait(200);
+                Assert.StartsWith(Path.GetFileNameWithoutExtension(vizFile) + " - Viz", viz.Text);
+                Assert.True(Gui.Drawn(viz.window_visualization[data._OV].Visualization));
+                viz.Close();
+            }
+            Assert.Empty(Gui.Errors);
         }
 
         [Fact]
