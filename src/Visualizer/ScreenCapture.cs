@@ -22,9 +22,18 @@ namespace Visualizer
                 {
                     g.CopyFromScreen(bounds.Location, Point.Empty, bounds.Size);
                 }
-                using (FileStream stream = File.Create(filename))
-                    image.Save(stream, format);
+                SaveImage(image, filename, format);
             }
+        }
+
+        /// <summary>
+        /// Image.Save(string) hands the path to native GDI+, where MONO_IOMAP does not turn the
+        /// backslashes into folders; a stream opened here does.
+        /// </summary>
+        public static void SaveImage(Image im, string filename, ImageFormat format)
+        {
+            using (FileStream stream = File.Create(filename))
+                im.Save(stream, format);
         }
     }
 }

@@ -264,31 +264,31 @@ namespace Visualizer
             Image im;
 
             im = window_visualization[Data._ST].Visualization.Context.ToImage();
-            SaveImage(im, Path.GetDirectoryName(Application.ExecutablePath) + "\\Screen Shots\\" + "00_SearchTrajectory.png", ImageFormat.Png);
+            ScreenCapture.SaveImage(im, Path.GetDirectoryName(Application.ExecutablePath) + "\\Screen Shots\\" + "00_SearchTrajectory.png", ImageFormat.Png);
             im.Dispose();
 
             im = window_visualization[Data._OV].Visualization.Context.ToImage();
-            SaveImage(im, Path.GetDirectoryName(Application.ExecutablePath) + "\\Screen Shots\\" + "01_ObjectiveValue.png", ImageFormat.Png);
+            ScreenCapture.SaveImage(im, Path.GetDirectoryName(Application.ExecutablePath) + "\\Screen Shots\\" + "01_ObjectiveValue.png", ImageFormat.Png);
             im.Dispose();
 
             im = window_visualization[Data._FDC].Visualization.Context.ToImage();
-            SaveImage(im, Path.GetDirectoryName(Application.ExecutablePath) + "\\Screen Shots\\" + "02_FitnessDistanceCorrelation.png", ImageFormat.Png);
+            ScreenCapture.SaveImage(im, Path.GetDirectoryName(Application.ExecutablePath) + "\\Screen Shots\\" + "02_FitnessDistanceCorrelation.png", ImageFormat.Png);
             im.Dispose();
 
             im = EventBar1.Context.ToImage();
-            SaveImage(im, Path.GetDirectoryName(Application.ExecutablePath) + "\\Screen Shots\\" + "03_EventBar1.png", ImageFormat.Png);
+            ScreenCapture.SaveImage(im, Path.GetDirectoryName(Application.ExecutablePath) + "\\Screen Shots\\" + "03_EventBar1.png", ImageFormat.Png);
             im.Dispose();
 
             im = EventBar2.Context.ToImage();
-            SaveImage(im, Path.GetDirectoryName(Application.ExecutablePath) + "\\Screen Shots\\" + "03_EventBar2.png", ImageFormat.Png);
+            ScreenCapture.SaveImage(im, Path.GetDirectoryName(Application.ExecutablePath) + "\\Screen Shots\\" + "03_EventBar2.png", ImageFormat.Png);
             im.Dispose();
 
             im = window_visualization[Data._AS].Visualization.Context.ToImage();
-            SaveImage(im, Path.GetDirectoryName(Application.ExecutablePath) + "\\Screen Shots\\" + "04_AlgorithmSpecific.png", ImageFormat.Png);
+            ScreenCapture.SaveImage(im, Path.GetDirectoryName(Application.ExecutablePath) + "\\Screen Shots\\" + "04_AlgorithmSpecific.png", ImageFormat.Png);
             im.Dispose();
 
             im = window_visualization[Data._PS].Visualization.Context.ToImage();
-            SaveImage(im, Path.GetDirectoryName(Application.ExecutablePath) + "\\Screen Shots\\" + "05_ProblemSpecific.png", ImageFormat.Png);
+            ScreenCapture.SaveImage(im, Path.GetDirectoryName(Application.ExecutablePath) + "\\Screen Shots\\" + "05_ProblemSpecific.png", ImageFormat.Png);
             im.Dispose();
 
             // MAY NOT WORK IF THE WINDOW IS MINIMISED
@@ -301,16 +301,6 @@ namespace Visualizer
 
             Status(-1, "Screenshots saved...");
             Unblock();
-        }
-
-        /// <summary>
-        /// Image.Save(string) hands the path to native GDI+, where MONO_IOMAP does not turn the
-        /// backslashes into folders; a stream opened here does.
-        /// </summary>
-        private static void SaveImage(Image im, string filename, ImageFormat format)
-        {
-            using (FileStream stream = File.Create(filename))
-                im.Save(stream, format);
         }
 
         private ToolStripSeparator toolStripMenuItem2;
