@@ -1032,9 +1032,9 @@ public class DataCollection
 
 	public string OV_PercentageOff(double OV)
 	{	// This is for comparing between instances
-		// Example: BF_OV 1000 and OV 1049 give |1+1049-1000|/1000*100 = 5, shown as "5%".
+		// Example: BF_OV 1000 and OV 1050 give |1050-1000|/1000*100 = 5, shown as "5%".
 		double
-			value = Math.Abs(1.0 + OV - BF_OV)/BF_OV * 100;
+			value = Math.Abs(OV - BF_OV)/BF_OV * 100;
 		// Results under 0.001 are shown as 0.
 		if (Math.Abs(value) < 0.001) {	// Rounding error
 			value = 0.0;

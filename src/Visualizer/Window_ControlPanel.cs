@@ -2096,9 +2096,9 @@ namespace Visualizer {
                     chkHighlightAP.Checked = Data.ST_Highlight_Mode;
                     // Minimum and Maximum must be set before Value, because NumericUpDown throws
                     // when Value falls outside its range.
-                    numericUpDownHighlightAP.Minimum = -1;
+                    numericUpDownHighlightAP.Minimum = 1;
                     numericUpDownHighlightAP.Maximum = Data.AP_Size;
-                    // The control shows the stored AP index plus one, so a stored -1 appears as 0.
+                    // The control shows the stored AP index plus one.
                     numericUpDownHighlightAP.Value = Data.ST_Highlighted_AP + 1;
                     numericUpDownHighlightAP.Enabled = chkHighlightAP.Checked;
 

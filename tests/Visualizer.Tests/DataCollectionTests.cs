@@ -54,9 +54,9 @@ namespace Visualizer.Tests
         }
 
         [Theory]
-        [InlineData(1049, "5%")]
-        [InlineData(1122.45, "12.3%")]
-        [InlineData(999, "0%")]
+        [InlineData(1050, "5%")]
+        [InlineData(1122.45, "12.2%")]
+        [InlineData(1000, "0%")]
         public void PercentageOffIsMeasuredFromTheBestFound(double value, string expected)
         {
             DataCollection data = new DataCollection { BF_OV = 1000 };

@@ -17,6 +17,7 @@ namespace Visualizer.Tests
             {
                 Gui.AssertShows(center, "Summary", "[Tabu Search (TS)] - Run 1 and [Simulated Annealing (SA)] - Run 2");
                 Gui.AssertShows(center, "Quality", "[Run 1] found [better] `best found' objective value than [Run 2]");
+                Gui.AssertShows(center, "Quality", "Run 1\t: [" + data.Digit_Grouping(data.BF_OV) + "], [0%]-off w.r.t BF.");
                 Gui.AssertShows(center, "Time", "[TS] for Run 1 ([300] iter(s))");
                 Gui.AssertShows(center, "Details", "Highlight AP Mode is not active.");
 

@@ -150,6 +150,21 @@ namespace Visualizer.Tests
         }
 
         [Fact]
+        public void HighlightSpinnerStopsAtTheFirstAP()
+        {
+            Window_ControlPanel panel = viz.window_controlpanel;
+            panel.ShowControlPanelOptions(data._ST);
+            Gui.Get<CheckBox>(panel, "chkHighlightAP").Checked = true;
+            NumericUpDown spinner = Gui.Get<NumericUpDown>(panel, "numericUpDownHighlightAP");
+            spinner.Value = 1;
+            spinner.DownButton();
+            Assert.Equal(0, data.ST_Highlighted_AP);
+            viz.window_visualization[data._ST].Visualization.Invalidate();
+            Gui.Wait(100);
+            Assert.True(Gui.Drawn(viz.window_visualization[data._ST].Visualization));
+        }
+
+        [Fact]
         public void InformationCenterFollowsTheIterationAndTheActiveView()
         {
             Gui.AssertShows(viz.window_informationcenter, "Summary", "[rand25] of size [25]");
