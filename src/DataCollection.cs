@@ -654,7 +654,7 @@ public class DataCollection
 	/// </summary>
 	public void SaveViz(string Viz_FileName)
 	{
-		StreamWriter SW = new StreamWriter((Stream) File.OpenWrite(Viz_FileName));
+		StreamWriter SW = new StreamWriter((Stream) File.Create(Viz_FileName));
 		SW.WriteLine(Format_Version);
 		SW.WriteLine(Problem_Name);
 		btoi(SW, Is_Minimizing);
@@ -1021,7 +1021,7 @@ public class DataCollection
 		// Walks the integer part from right to left, putting a comma before every third character
 		// counted from the point.
 		for(i=last-1, j=0; i>=0; i--, j++) {
-			if (j==3) {
+			if (j==3 && output[i] != '-') {
 				tempt = ',' + tempt;
 				j = 0;
 			}
@@ -1253,6 +1253,7 @@ public class DataCollection
 			}
 			SR.Close();
 		} else {	// Other COPs are not supported
+			SR.Close();
 			return 2;
 		}
 		// Reached only when a supported file was read. The early returns leave the flag unchanged.

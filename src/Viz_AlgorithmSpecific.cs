@@ -110,8 +110,9 @@ public class Viz_AlgorithmSpecific : VisualizeableStuff
 			WriteString( Left_Offset + 1, MyHeight-10, Data.Solver_Name[Run_ID]);
 		
 			// Pixels per unit of value, leaving 50 px for axes and labels; MyHeight 250 with range
-			// 0..2 gives 100 px per unit.
+			// 0..2 gives 100 px per unit. A constant series (range 0) is drawn on the base line.
 			scaleFitness = (float) ((MyHeight - 50) / (MaxBoth - MinBoth));
+			if( MaxBoth == MinBoth ) scaleFitness = 0;
 	
 			// Y ticks every fifth of the range (range 23 gives 4), at least 1 so the tick loop in
 			// DrawFrame always advances.

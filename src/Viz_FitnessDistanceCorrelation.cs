@@ -95,9 +95,9 @@ public class Viz_FitnessDistanceCorrelation : VisualizeableStuff {
 		}
 
 		// Lowerest area on background
-		double z = ( Left_Margin + ( Lowest_y - Data.BF_OV ) * scaleFitness );
+		double z = ( Left_Margin + Math.Abs( Lowest_y - Data.BF_OV ) * scaleFitness );
 
-		Set_Contour_Color( Lowest_y - 10, 0.2f );
+		Set_Contour_Color( Data.Is_Minimizing ? Lowest_y - 10 : Lowest_y + 10, 0.2f );
 
 		GL.glBegin( GL.GL_POLYGON );
 			GL.glVertex2d( Left_Offset + Left_Margin, Left_Margin );
@@ -108,9 +108,9 @@ public class Viz_FitnessDistanceCorrelation : VisualizeableStuff {
 
 
 		// Middle area on background
-		double px = ( Left_Margin + ( Middle_y - Data.BF_OV ) * scaleFitness );
+		double px = ( Left_Margin + Math.Abs( Middle_y - Data.BF_OV ) * scaleFitness );
 
-		Set_Contour_Color( Middle_y - 10, 0.2f );
+		Set_Contour_Color( Data.Is_Minimizing ? Middle_y - 10 : Middle_y + 10, 0.2f );
 
 		GL.glBegin( GL.GL_POLYGON );
 			// Each band starts where the previous one ended, so the three contour values are
@@ -122,9 +122,9 @@ public class Viz_FitnessDistanceCorrelation : VisualizeableStuff {
 		GL.glEnd();
 
 		// Upper area on background
-		double py = ( Left_Margin + ( Highest_y - Data.BF_OV ) * scaleFitness );
+		double py = ( Left_Margin + Math.Abs( Highest_y - Data.BF_OV ) * scaleFitness );
 
-		Set_Contour_Color( Highest_y - 10, 0.2f );
+		Set_Contour_Color( Data.Is_Minimizing ? Highest_y - 10 : Highest_y + 10, 0.2f );
 
 		GL.glBegin( GL.GL_POLYGON );
 			GL.glVertex2d( Left_Offset + Left_Margin, px );
@@ -352,14 +352,14 @@ public class Viz_FitnessDistanceCorrelation : VisualizeableStuff {
 		// Prepare Calibrates X and Y Scales and Draw the Frame
 		Calibrate();
 
+		// Bands are drawn first, behind the frame and scatter.
+		DrawContourMap();
+
 		// Draws the Frame that doesn't Change
 		DrawFrame();
 
 		// Draw ScatterPlot of the Global FDC and OV
 		DrawGlobalFDCScatterPlot();
-
-		// Bands are drawn last, after the frame and scatter.
-		DrawContourMap();
 
 	}
 

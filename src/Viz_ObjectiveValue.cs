@@ -48,7 +48,7 @@ public class Viz_ObjectiveValue : VisualizeableStuff
         else
         {
             temp = MaxBoth - value;
-            Drawing_Height = (MaxBoth - temp) * Scale_Fitness;
+            Drawing_Height = (value - MinBoth) * Scale_Fitness;
             percentOff = ((temp / MaxBoth)*100).ToString();
 
         }
@@ -171,21 +171,25 @@ public class Viz_ObjectiveValue : VisualizeableStuff
             HighLine = (1 - (float)Data.ST_Contour_Map[2] / 1000) * Data.BF_OV;
         }
         
+        // The first band starts at the best found value: the base line when minimizing, the top
+        // when maximizing.
+        ComputeValues(Data.BF_OV);
+        double PosY0 = 25 + Drawing_Height;
         ComputeValues(LowLine);
         // Each band starts where the previous one ended, so the three entries must ascend for the
         // bands to stack.
         double PosY1 = 25 + Drawing_Height;
-        Set_Contour_Color(LowLine - 10, 0.2f);     
+        Set_Contour_Color(Data.Is_Minimizing ? LowLine - 10 : LowLine + 10, 0.2f);     
         OpenGL.glBegin(OpenGL.GL_QUADS);
-           OpenGL.glVertex2d(Left_Offset + 25,  25);               
-           OpenGL.glVertex2d(Left_Offset + Drawing_Width - 10, 25);               
+           OpenGL.glVertex2d(Left_Offset + 25,  PosY0);               
+           OpenGL.glVertex2d(Left_Offset + Drawing_Width - 10, PosY0);               
            OpenGL.glVertex2d(Left_Offset + Drawing_Width - 10, PosY1 );
            OpenGL.glVertex2d(Left_Offset + 25, PosY1 );
         OpenGL.glEnd(); 
 
         ComputeValues(MedLine);
         double PosY2 = 25 + Drawing_Height;
-        Set_Contour_Color(MedLine - 10, 0.2f);     
+        Set_Contour_Color(Data.Is_Minimizing ? MedLine - 10 : MedLine + 10, 0.2f);     
         OpenGL.glBegin(OpenGL.GL_QUADS);
            OpenGL.glVertex2d(Left_Offset + 25, PosY1 );               
            OpenGL.glVertex2d(Left_Offset + Drawing_Width - 10,  PosY1 );               
@@ -195,7 +199,7 @@ public class Viz_ObjectiveValue : VisualizeableStuff
 
         ComputeValues(HighLine);
         double PosY3 = 25 + Drawing_Height;
-        Set_Contour_Color(HighLine - 10, 0.2f);     
+        Set_Contour_Color(Data.Is_Minimizing ? HighLine - 10 : HighLine + 10, 0.2f);     
         OpenGL.glBegin(OpenGL.GL_QUADS);
            OpenGL.glVertex2d(Left_Offset + 25, PosY2 );               
            OpenGL.glVertex2d(Left_Offset + Drawing_Width - 10, PosY2 );               
@@ -340,7 +344,7 @@ public class Viz_ObjectiveValue : VisualizeableStuff
             for ( ; (i < Data.Number_of_Entries[Run_ID])&&(i < Data.Current_Iteration[Run_ID]+1000); i++)
             {            
                 ComputeValues(Data.OV[Run_ID][i]);
-                if ((int)Drawing_Height < MyHeight)
+                if ((int)Drawing_Height >= 0 && (int)Drawing_Height < MyHeight)
                 {
 
                     // One bucket per pixel row of the plot.

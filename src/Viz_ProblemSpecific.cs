@@ -316,6 +316,10 @@ public class Viz_ProblemSpecific : VisualizeableStuff
 
         Set_Inverted_Color(1.0f);
 
+        // Must be reset every frame, because DrawTSP only adds to Left_Offset. Without this,
+        // panels would drift right on each redraw, and the notice below would start off the view.
+        Left_Offset = 0;
+
         // Falls back to a text notice unless support is flagged and the problem is TSP or QAP.
         if (!Data.ProblemSpecific_Supported ||
             (!Data.Problem_Name.Equals("TSP") && !Data.Problem_Name.Equals("QAP")))
@@ -327,10 +331,6 @@ public class Viz_ProblemSpecific : VisualizeableStuff
         }
         else
         {
-            // Must be reset every frame, because DrawTSP only adds to Left_Offset. Without this,
-            // panels would drift right on each redraw.
-            Left_Offset = 0;
-
             Set_Inverted_Color(1.0f);
 
             WriteString(Left_Offset + 1, MyHeight - 10, Data.Problem_Name);

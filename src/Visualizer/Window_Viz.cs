@@ -293,9 +293,12 @@ namespace Visualizer
 
             // MAY NOT WORK IF THE WINDOW IS MINIMISED
 
-            sc.CaptureWindowToFile(window_controlpanel.Handle, Path.GetDirectoryName(Application.ExecutablePath) + "\\Screen Shots\\" + "06_ControlPanel.png", System.Drawing.Imaging.ImageFormat.Png);
+            // A hidden window is closed and disposed, so it has no picture to take.
+            if (Data.Visualization_Active[Data._CP])
+                sc.CaptureWindowToFile(window_controlpanel.Handle, Path.GetDirectoryName(Application.ExecutablePath) + "\\Screen Shots\\" + "06_ControlPanel.png", System.Drawing.Imaging.ImageFormat.Png);
 
-            sc.CaptureWindowToFile(window_informationcenter.Handle, Path.GetDirectoryName(Application.ExecutablePath) + "\\Screen Shots\\" + "07_TextBasedInformationCenter.png", System.Drawing.Imaging.ImageFormat.Png);
+            if (Data.Visualization_Active[Data._TBIC])
+                sc.CaptureWindowToFile(window_informationcenter.Handle, Path.GetDirectoryName(Application.ExecutablePath) + "\\Screen Shots\\" + "07_TextBasedInformationCenter.png", System.Drawing.Imaging.ImageFormat.Png);
 
             sc.CaptureWindowToFile(this.Handle, Path.GetDirectoryName(Application.ExecutablePath) + "\\Screen Shots\\" + "08_Overall.png", ImageFormat.Png);
 
@@ -508,6 +511,8 @@ namespace Visualizer
             Data.ST_Highlight_Mode = false;
             Data.ST_Trail_Type[0] = Data.ST_Trail_Type[1] = 2;
             Data.ST_Trail_Length[0] = Data.ST_Trail_Length[1] = 50;
+            updateTimer.Interval = 501 - Data.Playback_Speed;
+            SynchronizeValues();
 
             window_controlpanel.SynchronizeValues(Data._ST);
             pause(0);

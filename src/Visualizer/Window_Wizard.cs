@@ -1536,6 +1536,8 @@ namespace Visualizer
 			this.UpdateStatus();
 			AcceptButton = cmdNext;
 			CancelButton = cmdCancel;
+			// Cancel asks first, so its button must not close the wizard by itself.
+			cmdCancel.DialogResult = DialogResult.None;
 			ShowDialog();
 			return Resulting_Viz_File;
 		}
@@ -1699,7 +1701,7 @@ namespace Visualizer
 					break;
 
 				case 3: 
-					PickAPPoints();
+					string APSelection = PickAPPoints();
 					FDC = new Viz_FitnessDistanceCorrelation(NewData, picAPSelection.Width, picAPSelection.Height);
 					FDC.Dock = DockStyle.Fill;
 					NewData.ST_Contour_Map = new int[3]{10, 20, 30};
@@ -1708,7 +1710,7 @@ namespace Visualizer
 					NewData.Juxtapose[NewData._FDC] = false;
 					picAPSelection.Controls.Add(FDC);
 					picAPSelection.Refresh();
-					if (Properties.Settings.Default.Wizard_ExpressMode) NextStage();
+					if (Properties.Settings.Default.Wizard_ExpressMode && APSelection.Equals("ok")) NextStage();
 					break;
 
 				case 4:
@@ -1928,6 +1930,10 @@ namespace Visualizer
 			{
 				MessageBox.Show(Ex.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return Ex.ToString();
+			}
+			finally
+			{
+				if (SR != null) SR.Close();
 			}
 		}
 
@@ -2453,6 +2459,7 @@ namespace Visualizer
 					WaitScreen_NextTask(1, NewData.Number_of_Entries[1] / UpdateRate);
 				if (IsCancelled)
 				{
+					SR.Close();
 					WaitScreen_Hide();
 					return "Trajectory Layout is Cancelled";
 				}
@@ -2487,6 +2494,7 @@ namespace Visualizer
 						Application.DoEvents(); 
 						if (IsCancelled)
 						{
+							SR.Close();
 							WaitScreen_Hide();
 							return "Trajectory Layout is Cancelled";
 						}
@@ -2665,14 +2673,14 @@ namespace Visualizer
 			return "ok";
 		}
 
-		private void DoSave()
+		private bool DoSave()
 		{
 			this.saveFileDialog.InitialDirectory = Path.GetDirectoryName(Application.ExecutablePath) + "\\Log Files";
 			this.saveFileDialog.Filter = "Viz Visual Data files|*.viz";
 			this.saveFileDialog.Title = "Save the information into a Viz Visual Data File and Load it into Viz!";			
 			DialogResult dr = saveFileDialog.ShowDialog();
 			if (dr.ToString().Equals("Cancel"))
-				return;
+				return false;
 			this.Resulting_Viz_File = saveFileDialog.FileName;
 			// Do the saving stuff here...
 			NewData.LoadDefaults(); // Reset all variable since all these variable of NewData will be loaded into Viz as-is...
@@ -2680,7 +2688,7 @@ namespace Visualizer
 			int Average_D;
 			// Example with comparison: average distances 30 and 20 give 25, so ST_Far_Distance is
 			// 18. The result never goes below 7.
-			Average_D = (int) ((NewData.Average_D[0] + ((NewData.Support_Visual_Comparison) ? NewData.Average_D[1] : 0.0)) / 2.0);
+			Average_D = (int) ((NewData.Average_D[0] + ((NewData.Support_Visual_Comparison) ? NewData.Average_D[1] : 0.0)) / ((NewData.Support_Visual_Comparison) ? 2.0 : 1.0));
 			NewData.ST_Far_Distance = Average_D - 7;
             if (NewData.ST_Far_Distance < 7) NewData.ST_Far_Distance = 7;
 			// Set default display when the visualization loaded
@@ -2688,17 +2696,19 @@ namespace Visualizer
 			NewData.Current_Iteration[0] = NewData.Current_Iteration[1] = 0;
 			NewData.Current_Time[0] = NewData.Current_Time[1] = 0.0;
 			NewData.SaveViz(this.Resulting_Viz_File);
+			return true;
 		}
 
 		private void cmdSaveChoice1_Click(object sender, System.EventArgs e)
 		{
-			DoSave();
-			CloseThisWizard();
+			if (DoSave())
+				CloseThisWizard();
 		}
 
 		private void cmdSaveChoice2_Click(object sender, System.EventArgs e)
 		{
-			DoSave();
+			if (!DoSave())
+				return;
 			// From stage 9, three Back clicks land on stage 6, the RunLog1/2 selection, keeping
 			// the AP set and layout.
 			this.cmdBack.PerformClick(); //choice 2-> go back to stage 6; choice1 -> go back to stage 0

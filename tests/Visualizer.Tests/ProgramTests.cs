@@ -81,6 +81,14 @@ namespace Visualizer.Tests
                     Assert.Equal(viz.window_visualization[data._ST].Visualization.ClientSize, trajectory.Size);
                 using (System.Drawing.Image overall = System.Drawing.Image.FromFile(Path.Combine(folder, "08_Overall.png")))
                     Assert.Equal(viz.Size, overall.Size);
+
+                // Windows hidden through the View menu are left out.
+                Directory.Delete(folder, true);
+                Gui.Click(viz, "CP_TSMI");
+                Gui.Click(viz, "TBIC_TSMI");
+                Gui.Click(viz, "saveScreenShotsTSMI");
+                Assert.Empty(Gui.Errors);
+                Assert.Equal(8, Directory.GetFiles(folder, "0*.png").Length);
             }
             finally
             {

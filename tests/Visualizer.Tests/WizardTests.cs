@@ -17,10 +17,7 @@ namespace Visualizer.Tests
             Window_Wizard wizard = new Window_Wizard();
             Gui.WhenDialogOpens(form =>
             {
-                ListBox runLogs = Gui.Get<ListBox>(wizard, "lstRunLogs");
-                runLogs.Items.Add("rand25_TS");
-                runLogs.Items.Add("rand25_SA");
-                typeof(Window_Wizard).GetField("CurrentDirectory", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(wizard, Gui.LogFiles);
+                AddShippedRunLogs(wizard);
                 for (int stage = 0; stage < 6; stage++)
                     Gui.Click(wizard, "cmdNext");
                 ListView choice = Gui.Get<ListView>(wizard, "lstViewRunLogs");
@@ -40,6 +37,14 @@ namespace Visualizer.Tests
                 Gui.Click(wizard, "cmdSaveChoice1");
             });
             return wizard.ShowWizard(new DataCollection());
+        }
+
+        static void AddShippedRunLogs(Window_Wizard wizard)
+        {
+            ListBox runLogs = Gui.Get<ListBox>(wizard, "lstRunLogs");
+            runLogs.Items.Add("rand25_TS");
+            runLogs.Items.Add("rand25_SA");
+            typeof(Window_Wizard).GetField("CurrentDirectory", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(wizard, Gui.LogFiles);
         }
 
         [Fact]
@@ -72,6 +77,63 @@ namespace Visualizer.Tests
                 Assert.StartsWith(Path.GetFileNameWithoutExtension(vizFile) + " - Viz", viz.Text);
                 Assert.True(Gui.Drawn(viz.window_visualization[data._OV].Visualization));
                 viz.Close();
+            }
+            Assert.Empty(Gui.Errors);
+        }
+
+        /// <summary>
+        /// In express mode: a No to Cancel and a save dialog closed without a name leave the wizard
+        /// where it was; a Yes to Cancel while the APs are picked ends it with nothing laid out.
+        /// </summary>
+        [Fact]
+        public void BackingOutKeepsTheWizardAndCancellingEndsIt()
+        {
+            Window_Wizard wizard = new Window_Wizard();
+            Gui.Errors.Clear();
+            Gui.WhenDialogOpens(form =>
+            {
+                AddShippedRunLogs(wizard);
+                bool closing = false;
+                wizard.FormClosing += (s, e) => closing = true;
+                Gui.Answer("No");
+                Gui.Click(wizard, "cmdCancel");
+                Assert.False(closing);
+
+                Gui.Click(wizard, "cmdNext");
+                Gui.Click(wizard, "cmdNext");
+                Gui.Get<ListView>(wizard, "lstViewRunLogs").FindItemWithText("rand25_TS").Selected = true;
+                Gui.Click(wizard, "cmdSetAsRunLog1");
+                Gui.Click(wizard, "cmdNext");
+                Gui.Click(wizard, "cmdNext");
+                Gui.WhenDialogOpens(dialog => ((Button)dialog.CancelButton).PerformClick());
+                Gui.Click(wizard, "cmdSaveChoice1");
+                Assert.True(wizard.Visible);
+                Assert.Equal(9, Gui.Get<int>(wizard, "CurrentStage"));
+
+                for (int stage = 9; stage > 2; stage--)
+                    Gui.Click(wizard, "cmdBack");
+                CheckedListBox toDo = Gui.Get<CheckedListBox>(wizard, "lstBoxToDo");
+                ItemCheckEventHandler cancel = null;
+                cancel = (s, e) =>
+                {
+                    if (e.Index != 1 || e.NewValue != CheckState.Indeterminate)
+                        return;
+                    toDo.ItemCheck -= cancel;
+                    Gui.Answer("Yes");
+                    Gui.Click(wizard, "cmdCancel");
+                };
+                toDo.ItemCheck += cancel;
+                Gui.Click(wizard, "cmdNext");
+                Assert.Equal(3, Gui.Get<int>(wizard, "CurrentStage"));
+            });
+            Properties.Settings.Default.Wizard_ExpressMode = true;
+            try
+            {
+                Assert.Equal("", wizard.ShowWizard(new DataCollection()));
+            }
+            finally
+            {
+                Properties.Settings.Default.Wizard_ExpressMode = false;
             }
             Assert.Empty(Gui.Errors);
         }
