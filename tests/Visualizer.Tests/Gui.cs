@@ -110,12 +110,15 @@ namespace Visualizer.Tests
             using (Bitmap picture = (Bitmap)view.Context.ToImage())
             {
                 Color background = picture.GetPixel(0, 0);
-                for (int x = 0; x < picture.Width; x++)
-                    for (int y = 0; y < picture.Height; y++)
-                        if (picture.GetPixel(x, y) != background)
-                            return true;
+                return Pixels(picture).Any(pixel => pixel != background);
             }
-            return false;
+        }
+
+        public static IEnumerable<Color> Pixels(Bitmap picture)
+        {
+            for (int x = 0; x < picture.Width; x++)
+                for (int y = 0; y < picture.Height; y++)
+                    yield return picture.GetPixel(x, y);
         }
 
         /// <summary>

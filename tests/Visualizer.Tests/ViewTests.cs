@@ -91,28 +91,18 @@ namespace Visualizer.Tests
             }
         }
 
-        static int Count(Bitmap picture, Func<Color, bool> which)
-        {
-            int count = 0;
-            for (int x = 0; x < picture.Width; x++)
-                for (int y = 0; y < picture.Height; y++)
-                    if (which(picture.GetPixel(x, y)))
-                        count++;
-            return count;
-        }
-
         [Fact]
         public void MaximizingRunsAreDrawnAsTheMirrorOfMinimizingOnes()
         {
             // Gaps to the best found are plotted the same way in both directions, bands included.
             Bitmap minimizing = Picture(() => new Viz_FitnessDistanceCorrelation(FirstRun(false), 300, 300));
             Bitmap maximizing = Picture(() => new Viz_FitnessDistanceCorrelation(FirstRun(true), 300, 300));
-            Assert.Equal(0, Enumerable.Range(0, 300 * 300).Count(i => minimizing.GetPixel(i % 300, i / 300) != maximizing.GetPixel(i % 300, i / 300)));
+            Assert.Equal(0, Gui.Pixels(minimizing).Zip(Gui.Pixels(maximizing), (a, b) => a != b).Count(differs => differs));
 
             // The objective values are turned upside down, so as much of the run is in the chart.
             Func<Color, bool> run = color => color.R - color.G > 40;
-            int drawn = Count(Picture(() => new Viz_ObjectiveValue(FirstRun(false), 300, 300)), run);
-            Assert.InRange(Count(Picture(() => new Viz_ObjectiveValue(FirstRun(true), 300, 300)), run), drawn * 95 / 100, drawn * 105 / 100);
+            int drawn = Gui.Pixels(Picture(() => new Viz_ObjectiveValue(FirstRun(false), 300, 300))).Count(run);
+            Assert.InRange(Gui.Pixels(Picture(() => new Viz_ObjectiveValue(FirstRun(true), 300, 300))).Count(run), drawn * 95 / 100, drawn * 105 / 100);
         }
 
         [Fact]
