@@ -654,7 +654,7 @@ public class DataCollection
 	/// </summary>
 	public void SaveViz(string Viz_FileName)
 	{
-		StreamWriter SW = new StreamWriter((Stream) File.Create(Viz_FileName));
+		StreamWriter SW = new StreamWriter(File.Create(Viz_FileName));
 		SW.WriteLine(Format_Version);
 		SW.WriteLine(Problem_Name);
 		btoi(SW, Is_Minimizing);
@@ -913,7 +913,7 @@ public class DataCollection
 			MyArr = the_input_line.Split(MyChar);
 		Array = new bool[NumberOfItems];
 		for( int i = 0; i < NumberOfItems; ++ i ) {
-			Array[i] = (int.Parse(MyArr[i])==1)?true:false;
+			Array[i] = int.Parse(MyArr[i]) == 1;
 		}
 	}
     
@@ -1144,7 +1144,7 @@ public class DataCollection
 		if (!File.Exists(FileName)) {	// Error Handling
 			return 1;
 		}
-		StreamReader SR = new StreamReader((Stream) File.OpenRead(FileName));
+		StreamReader SR = new StreamReader(File.OpenRead(FileName));
 
 		if (Problem_Name.Equals("TSP")) {
 			// Skip 1st 6 lines

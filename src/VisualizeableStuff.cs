@@ -29,8 +29,7 @@ using CsGL.OpenGL;
 		{
 			int X = (int) x;
 			OpenGL.glRasterPos2f(X, y);
-			int length = (int) ToWrite.Length;
-			for (int i = 0; i < length; i++ )
+			for (int i = 0; i < ToWrite.Length; i++ )
 			{
 				glutBitmapCharacter( (int) BitmapFont.GLUT_BITMAP_9_BY_15, ToWrite[i] );
 			}

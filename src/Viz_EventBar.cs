@@ -232,7 +232,7 @@ public class Viz_EventBar : VisualizeableStuff {
 
 		// Refresh the Drawing Area
 		GL.glClearColor( Data.Color_BACKGROUND[0] / 255f, Data.Color_BACKGROUND[1] / 255f, Data.Color_BACKGROUND[2] / 255f, Data.Color_BACKGROUND[3] / 255f );
-		GL.glClear( (int)( GL.GL_COLOR_BUFFER_BIT | GL.GL_DEPTH_BUFFER_BIT) );
+		GL.glClear( GL.GL_COLOR_BUFFER_BIT | GL.GL_DEPTH_BUFFER_BIT );
 
 		GL.glLoadIdentity();
 

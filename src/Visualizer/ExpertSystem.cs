@@ -258,7 +258,7 @@ namespace Visualizer
 
             if (Data.ST_Highlight_Mode)
             {
-                Current_Tag = Data.AP_Tag[Data.ST_Highlighted_AP].ToString();
+                Current_Tag = Data.AP_Tag[Data.ST_Highlighted_AP];
 
                 if (Current_Tag.Length == 0)
                     Current_Tag = "Empty";
@@ -268,7 +268,7 @@ namespace Visualizer
             else
                 Tag += "Highlighted AP: [Highlight Mode is not active].\n";
 
-            Current_Tag = Data.Tag[0][Data.Current_Iteration[0]].ToString();
+            Current_Tag = Data.Tag[0][Data.Current_Iteration[0]];
             if (Current_Tag.Length == 0)
                 Current_Tag = "Empty";
 
@@ -276,7 +276,7 @@ namespace Visualizer
 
             if (Data.Support_Visual_Comparison)
             {
-                Current_Tag = Data.Tag[1][Data.Current_Iteration[1]].ToString();
+                Current_Tag = Data.Tag[1][Data.Current_Iteration[1]];
                 if (Current_Tag.Length == 0)
                     Current_Tag = "Empty";
                 Tag += "Current Iteration of Run 2: [" + Current_Tag + "].\n";

@@ -151,7 +151,7 @@ namespace Visualizer {
         private DataCollection Data;
 
         #region "Constructor & Destructor"
-        public /*--*/ Window_ControlPanel(DataCollection _Data) {
+        public Window_ControlPanel(DataCollection _Data) {
             InitializeComponent();
 
             // Data

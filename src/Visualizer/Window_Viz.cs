@@ -804,11 +804,11 @@ namespace Visualizer
         {
             Form f;
             if (index == Data._CP)
-                f = ((Form)window_controlpanel);
+                f = window_controlpanel;
             else if (index == Data._TBIC)
-                f = ((Form)window_informationcenter);
+                f = window_informationcenter;
             else
-                f = ((Form)window_visualization[index]);
+                f = window_visualization[index];
 
             // The position is saved before closing, so a later ReLoadMdiChild puts the window back
             // where it was.

@@ -1743,7 +1743,7 @@ namespace Visualizer
 					for (int i = 0; i < lstRunLogs.Items.Count; i++)
 					{
 						lstViewRunLogs.Items.Add(new ListViewItem( new string[] {lstRunLogs.Items[i].ToString(), 
-						                                               RunDescription[i].ToString(), 
+						                                               RunDescription[i], 
 						                                               NewData.Digit_Grouping(BestOV[i]),
 						                                               NewData.Digit_Grouping(NumberOfEntries[i])}));
 					}
@@ -2530,7 +2530,7 @@ namespace Visualizer
 							NewData.x = NewData.Distance[RunCount][0][0];
 							NewData.y = 0;
 						}
-						double temp = (double) Math.Sqrt(Math.Pow(NewData.x - NewData.AP_Coordinate[j][0], 2) + Math.Pow(NewData.y - NewData.AP_Coordinate[j][1], 2));
+						double temp = Math.Sqrt(Math.Pow(NewData.x - NewData.AP_Coordinate[j][0], 2) + Math.Pow(NewData.y - NewData.AP_Coordinate[j][1], 2));
 						for (int k = 0; k < NumberOfNearestAP; k++)
 						{
 							if (temp < sorted_distance[k])
