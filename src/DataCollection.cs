@@ -246,7 +246,7 @@ public class DataCollection
 		Height = new int[10];
 
 	// Constant
-	public double _PI = 3.141592741F;
+	public double _PI = (float)Math.PI;
 	/// <summary>
 	/// _ST to _Help index the ten window-slot arrays. The MODE_ values are a separate set that
 	/// reuses 0 to 2.

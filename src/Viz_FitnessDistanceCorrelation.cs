@@ -95,20 +95,20 @@ public class Viz_FitnessDistanceCorrelation : VisualizeableStuff {
 		}
 
 		// Lowerest area on background
-		double z = ( Left_Margin + Math.Abs( Lowest_y - Data.BF_OV ) * scaleFitness );
+		double z = ( Bottom_Margin + Math.Abs( Lowest_y - Data.BF_OV ) * scaleFitness );
 
 		Set_Contour_Color( Data.Is_Minimizing ? Lowest_y - 10 : Lowest_y + 10, 0.2f );
 
 		GL.glBegin( GL.GL_POLYGON );
-			GL.glVertex2d( Left_Offset + Left_Margin, Left_Margin );
-			GL.glVertex2d( Left_Offset + Left_Margin + Max_D_Diff*scaleDistance, Left_Margin );
+			GL.glVertex2d( Left_Offset + Left_Margin, Bottom_Margin );
+			GL.glVertex2d( Left_Offset + Left_Margin + Max_D_Diff*scaleDistance, Bottom_Margin );
 			GL.glVertex2d( Left_Offset + Left_Margin + Max_D_Diff*scaleDistance, z );
 			GL.glVertex2d( Left_Offset + Left_Margin, z );
 		GL.glEnd();
 
 
 		// Middle area on background
-		double px = ( Left_Margin + Math.Abs( Middle_y - Data.BF_OV ) * scaleFitness );
+		double px = ( Bottom_Margin + Math.Abs( Middle_y - Data.BF_OV ) * scaleFitness );
 
 		Set_Contour_Color( Data.Is_Minimizing ? Middle_y - 10 : Middle_y + 10, 0.2f );
 
@@ -122,7 +122,7 @@ public class Viz_FitnessDistanceCorrelation : VisualizeableStuff {
 		GL.glEnd();
 
 		// Upper area on background
-		double py = ( Left_Margin + Math.Abs( Highest_y - Data.BF_OV ) * scaleFitness );
+		double py = ( Bottom_Margin + Math.Abs( Highest_y - Data.BF_OV ) * scaleFitness );
 
 		Set_Contour_Color( Data.Is_Minimizing ? Highest_y - 10 : Highest_y + 10, 0.2f );
 
@@ -162,14 +162,14 @@ public class Viz_FitnessDistanceCorrelation : VisualizeableStuff {
 		// Y Axis Stripes
 		for( i=Y_Axis_Stripes; i < Max_F_Diff+1; i=i+Y_Axis_Stripes ) {
 			GL.glBegin( GL.GL_LINES );
-				GL.glVertex2d( Left_Offset + Left_Margin - 5, Left_Margin + i*scaleFitness );
-				GL.glVertex2d( Left_Offset + Left_Margin + 4, Left_Margin + i*scaleFitness );
+				GL.glVertex2d( Left_Offset + Left_Margin - 5, Bottom_Margin + i*scaleFitness );
+				GL.glVertex2d( Left_Offset + Left_Margin + 4, Bottom_Margin + i*scaleFitness );
 			GL.glEnd();
 
 			if( Data.FDC_Percentage )
-				WriteString( Left_Offset + Left_Margin + 8, Left_Margin + i*scaleFitness, Data.OV_PercentageOff( Data.BF_OV + i ) );
+				WriteString( Left_Offset + Left_Margin + 8, Bottom_Margin + i*scaleFitness, Data.OV_PercentageOff( Data.BF_OV + i ) );
 			else
-				WriteString( Left_Offset + Left_Margin + 8, Left_Margin + i*scaleFitness, Data.Digit_Grouping( i ) );
+				WriteString( Left_Offset + Left_Margin + 8, Bottom_Margin + i*scaleFitness, Data.Digit_Grouping( i ) );
 
 
 		}
@@ -177,8 +177,8 @@ public class Viz_FitnessDistanceCorrelation : VisualizeableStuff {
 
 		// X Axis
 		GL.glBegin( GL.GL_LINES );
-			GL.glVertex2d( Left_Offset + Left_Margin, Left_Margin - 5 );
-			GL.glVertex2d( Left_Offset + Left_Margin+Max_D_Diff*scaleDistance, Left_Margin - 5 );
+			GL.glVertex2d( Left_Offset + Left_Margin, Bottom_Margin - 5 );
+			GL.glVertex2d( Left_Offset + Left_Margin+Max_D_Diff*scaleDistance, Bottom_Margin - 5 );
 		GL.glEnd();
 
 		// X Axis Stripes
@@ -186,14 +186,14 @@ public class Viz_FitnessDistanceCorrelation : VisualizeableStuff {
 
 			if( i % 20 == 0 ) {
 				GL.glBegin( GL.GL_LINES );
-					GL.glVertex2d( Left_Offset + Left_Margin + i*scaleDistance, Left_Margin - 10 );
-					GL.glVertex2d( Left_Offset + Left_Margin + i*scaleDistance, Left_Margin - 1 );
+					GL.glVertex2d( Left_Offset + Left_Margin + i*scaleDistance, Bottom_Margin - 10 );
+					GL.glVertex2d( Left_Offset + Left_Margin + i*scaleDistance, Bottom_Margin - 1 );
 				GL.glEnd();
 			}
 			else {
 				GL.glBegin( GL.GL_LINES );
-					GL.glVertex2d( Left_Offset + Left_Margin + i*scaleDistance, Left_Margin - 7 );
-					GL.glVertex2d( Left_Offset + Left_Margin + i*scaleDistance, Left_Margin - 3 );
+					GL.glVertex2d( Left_Offset + Left_Margin + i*scaleDistance, Bottom_Margin - 7 );
+					GL.glVertex2d( Left_Offset + Left_Margin + i*scaleDistance, Bottom_Margin - 3 );
 				GL.glEnd();
 			}
 
@@ -202,8 +202,8 @@ public class Viz_FitnessDistanceCorrelation : VisualizeableStuff {
 		// Last Stripe
 
 		GL.glBegin( GL.GL_LINES );
-			GL.glVertex2d( Left_Offset + Left_Margin + Max_D_Diff*scaleDistance, Left_Margin - 10 );
-			GL.glVertex2d( Left_Offset + Left_Margin + Max_D_Diff*scaleDistance, Left_Margin + 9 );
+			GL.glVertex2d( Left_Offset + Left_Margin + Max_D_Diff*scaleDistance, Bottom_Margin - 10 );
+			GL.glVertex2d( Left_Offset + Left_Margin + Max_D_Diff*scaleDistance, Bottom_Margin + 9 );
 		GL.glEnd();
 
 
@@ -220,8 +220,8 @@ public class Viz_FitnessDistanceCorrelation : VisualizeableStuff {
 
 		
 		GL.glBegin( GL.GL_LINES );
-			GL.glVertex2d( Left_Offset + Left_Margin + Data.Average_D[Run_ID]*scaleDistance, Left_Margin - 10 );
-			GL.glVertex2d( Left_Offset + Left_Margin + Data.Average_D[Run_ID]*scaleDistance, Left_Margin + 9 );
+			GL.glVertex2d( Left_Offset + Left_Margin + Data.Average_D[Run_ID]*scaleDistance, Bottom_Margin - 10 );
+			GL.glVertex2d( Left_Offset + Left_Margin + Data.Average_D[Run_ID]*scaleDistance, Bottom_Margin + 9 );
 		GL.glEnd();
 		
 
@@ -231,9 +231,9 @@ public class Viz_FitnessDistanceCorrelation : VisualizeableStuff {
 		int Fitness_Diff = (int) Math.Abs( Data.OV[Run_ID][Data.Current_Iteration[Run_ID]] - Data.BF_OV );
 
 		if( Data.FDC_Percentage )
-			WriteString( Left_Offset + Left_Margin+8, Left_Margin + Fitness_Diff*scaleFitness, Data.OV_PercentageOff(i) );
+			WriteString( Left_Offset + Left_Margin+8, Bottom_Margin + Fitness_Diff*scaleFitness, Data.OV_PercentageOff(i) );
 		else
-			WriteString( Left_Offset + Left_Margin+8, Left_Margin + Fitness_Diff*scaleFitness, Data.Digit_Grouping(i) );		
+			WriteString( Left_Offset + Left_Margin+8, Bottom_Margin + Fitness_Diff*scaleFitness, Data.Digit_Grouping(i) );		
 		
 		
 		// Write Current Distance Equivalent on the Frame
@@ -264,7 +264,7 @@ public class Viz_FitnessDistanceCorrelation : VisualizeableStuff {
 
 			// The gap is truncated to int, as in the crosshair, so the points line up with it.
 			GL.glVertex2d( Left_Offset + Left_Margin + Data.D_wrt_BestAP[Run_ID][i]*scaleDistance, 
-							Left_Margin + ( (int)Math.Abs( Data.OV[Run_ID][i] - Data.BF_OV ) )*scaleFitness );
+							Bottom_Margin + ( (int)Math.Abs( Data.OV[Run_ID][i] - Data.BF_OV ) )*scaleFitness );
 		}
 		GL.glEnd();
 
@@ -272,11 +272,11 @@ public class Viz_FitnessDistanceCorrelation : VisualizeableStuff {
 		GL.glBegin( GL.GL_LINES );
 			// Crosshair through the current point, spanning the full height and the whole distance
 			// range.
-			GL.glVertex2d( Left_Offset + Left_Margin + Data.D_wrt_BestAP[Run_ID][Data.Current_Iteration[Run_ID]]*scaleDistance, Left_Margin );
+			GL.glVertex2d( Left_Offset + Left_Margin + Data.D_wrt_BestAP[Run_ID][Data.Current_Iteration[Run_ID]]*scaleDistance, Bottom_Margin );
 			GL.glVertex2d( Left_Offset + Left_Margin + Data.D_wrt_BestAP[Run_ID][Data.Current_Iteration[Run_ID]]*scaleDistance, MyHeight );
 		
-			GL.glVertex2d( Left_Offset + Left_Margin, Left_Margin + ( (int)Math.Abs( Data.OV[Run_ID][Data.Current_Iteration[Run_ID]] - Data.BF_OV ) )*scaleFitness );
-			GL.glVertex2d( Left_Offset + Left_Margin + Data.Instance_Size*scaleDistance, Left_Margin + ( (int)Math.Abs( Data.OV[Run_ID][Data.Current_Iteration[Run_ID]] - Data.BF_OV ) )*scaleFitness );
+			GL.glVertex2d( Left_Offset + Left_Margin, Bottom_Margin + ( (int)Math.Abs( Data.OV[Run_ID][Data.Current_Iteration[Run_ID]] - Data.BF_OV ) )*scaleFitness );
+			GL.glVertex2d( Left_Offset + Left_Margin + Data.Instance_Size*scaleDistance, Bottom_Margin + ( (int)Math.Abs( Data.OV[Run_ID][Data.Current_Iteration[Run_ID]] - Data.BF_OV ) )*scaleFitness );
 		GL.glEnd();
 
 
@@ -301,7 +301,7 @@ public class Viz_FitnessDistanceCorrelation : VisualizeableStuff {
 		GL.glBegin( GL.GL_POINTS );
 		for( i=0; i<Data.Potential_AP_Size; i=i+skip )
 			GL.glVertex2d( Left_Offset + Left_Margin + Data.Potential_AP_D_wrt_BF[i]*scaleDistance, 
-							Left_Margin + ( (int)Math.Abs( Data.Potential_AP_OV[i] - Data.BF_OV ) )*scaleFitness );
+							Bottom_Margin + ( (int)Math.Abs( Data.Potential_AP_OV[i] - Data.BF_OV ) )*scaleFitness );
 
 		GL.glEnd();
 	
@@ -319,7 +319,7 @@ public class Viz_FitnessDistanceCorrelation : VisualizeableStuff {
 		// Every actual point is drawn without thinning, in pink over the grey potential points.
 		for( i=0; i<Data.AP_Size; i++ )
 			GL.glVertex2d( Left_Offset + Left_Margin + Data.AP_D_wrt_BF[i]*scaleDistance, 
-							Left_Margin + ( (int)Math.Abs( Data.AP_OV[i] - Data.BF_OV ) )*scaleFitness );
+							Bottom_Margin + ( (int)Math.Abs( Data.AP_OV[i] - Data.BF_OV ) )*scaleFitness );
 
 		GL.glEnd();
 	

@@ -422,7 +422,7 @@ namespace Visualizer
             // This is actually 1. first click on default mode
             Data.ST_Draw_Grid = true;
             Data.ST_Highlight_Mode = false;
-            Data.ST_Trail_Type[0] = Data.ST_Trail_Type[1] = 1;
+            Data.ST_Trail_Type[0] = Data.ST_Trail_Type[1] = Data.MODE_AREA;
             Data.ST_Trail_Length[0] = Data.ST_Trail_Length[1] = 77;
             Data.ST_Far_Distance = 20;
 
@@ -488,7 +488,7 @@ namespace Visualizer
             // the run, so the whole trajectory is drawn at once.
             Data.Current_Iteration[0] = Data.Number_of_Entries[0] - 1;
             Data.Current_Iteration[1] = Data.Number_of_Entries[1] - 1;
-            Data.ST_Trail_Type[0] = Data.ST_Trail_Type[1] = 1;
+            Data.ST_Trail_Type[0] = Data.ST_Trail_Type[1] = Data.MODE_AREA;
             Data.ST_Trail_Length[0] = Data.Number_of_Entries[0];
             Data.ST_Trail_Length[1] = Data.Number_of_Entries[1];
 
@@ -509,7 +509,7 @@ namespace Visualizer
 
             Data.ST_Draw_Grid = true;
             Data.ST_Highlight_Mode = false;
-            Data.ST_Trail_Type[0] = Data.ST_Trail_Type[1] = 2;
+            Data.ST_Trail_Type[0] = Data.ST_Trail_Type[1] = Data.MODE_BOTH;
             Data.ST_Trail_Length[0] = Data.ST_Trail_Length[1] = 50;
             updateTimer.Interval = 501 - Data.Playback_Speed;
             SynchronizeValues();
