@@ -95,42 +95,42 @@ public class Viz_FitnessDistanceCorrelation : VisualizeableStuff {
 		}
 
 		// Lowerest area on background
-		double z = ( Bottom_Margin + Math.Abs( Lowest_y - Data.BF_OV ) * scaleFitness );
+		double Lowest_Top = ( Bottom_Margin + Math.Abs( Lowest_y - Data.BF_OV ) * scaleFitness );
 
 		Set_Contour_Color( Data.Is_Minimizing ? Lowest_y - 10 : Lowest_y + 10, 0.2f );
 
 		GL.glBegin( GL.GL_POLYGON );
 			GL.glVertex2d( Left_Offset + Left_Margin, Bottom_Margin );
 			GL.glVertex2d( Left_Offset + Left_Margin + Max_D_Diff*scaleDistance, Bottom_Margin );
-			GL.glVertex2d( Left_Offset + Left_Margin + Max_D_Diff*scaleDistance, z );
-			GL.glVertex2d( Left_Offset + Left_Margin, z );
+			GL.glVertex2d( Left_Offset + Left_Margin + Max_D_Diff*scaleDistance, Lowest_Top );
+			GL.glVertex2d( Left_Offset + Left_Margin, Lowest_Top );
 		GL.glEnd();
 
 
 		// Middle area on background
-		double px = ( Bottom_Margin + Math.Abs( Middle_y - Data.BF_OV ) * scaleFitness );
+		double Middle_Top = ( Bottom_Margin + Math.Abs( Middle_y - Data.BF_OV ) * scaleFitness );
 
 		Set_Contour_Color( Data.Is_Minimizing ? Middle_y - 10 : Middle_y + 10, 0.2f );
 
 		GL.glBegin( GL.GL_POLYGON );
 			// Each band starts where the previous one ended, so the three contour values are
 			// expected in rising order.
-			GL.glVertex2d( Left_Offset + Left_Margin, z );
-			GL.glVertex2d( Left_Offset + Left_Margin + Max_D_Diff*scaleDistance, z );
-			GL.glVertex2d( Left_Offset + Left_Margin + Max_D_Diff*scaleDistance, px );
-			GL.glVertex2d( Left_Offset + Left_Margin, px );
+			GL.glVertex2d( Left_Offset + Left_Margin, Lowest_Top );
+			GL.glVertex2d( Left_Offset + Left_Margin + Max_D_Diff*scaleDistance, Lowest_Top );
+			GL.glVertex2d( Left_Offset + Left_Margin + Max_D_Diff*scaleDistance, Middle_Top );
+			GL.glVertex2d( Left_Offset + Left_Margin, Middle_Top );
 		GL.glEnd();
 
 		// Upper area on background
-		double py = ( Bottom_Margin + Math.Abs( Highest_y - Data.BF_OV ) * scaleFitness );
+		double Highest_Top = ( Bottom_Margin + Math.Abs( Highest_y - Data.BF_OV ) * scaleFitness );
 
 		Set_Contour_Color( Data.Is_Minimizing ? Highest_y - 10 : Highest_y + 10, 0.2f );
 
 		GL.glBegin( GL.GL_POLYGON );
-			GL.glVertex2d( Left_Offset + Left_Margin, px );
-			GL.glVertex2d( Left_Offset + Left_Margin + Max_D_Diff*scaleDistance, px );
-			GL.glVertex2d( Left_Offset + Left_Margin + Max_D_Diff*scaleDistance, py );
-			GL.glVertex2d( Left_Offset + Left_Margin, py );
+			GL.glVertex2d( Left_Offset + Left_Margin, Middle_Top );
+			GL.glVertex2d( Left_Offset + Left_Margin + Max_D_Diff*scaleDistance, Middle_Top );
+			GL.glVertex2d( Left_Offset + Left_Margin + Max_D_Diff*scaleDistance, Highest_Top );
+			GL.glVertex2d( Left_Offset + Left_Margin, Highest_Top );
 		GL.glEnd();			
 	}
 

@@ -36,20 +36,20 @@ public class Viz_ObjectiveValue : VisualizeableStuff
     {
         // Sets Drawing_Height and percentOff as side effects. Callers read them straight after,
         // and the next call overwrites them.
-        double temp;
+        double Gap;
         if (Data.Is_Minimizing)
         {
-            temp = value - MinBoth;
-            Drawing_Height = temp * Scale_Fitness;
+            Gap = value - MinBoth;
+            Drawing_Height = Gap * Scale_Fitness;
             // Percentage relative to the best value: MinBoth 200 and value 210 give 5. A MinBoth
             // of zero yields infinite or NaN text.
-            percentOff = ((temp / MinBoth)*100).ToString();
+            percentOff = ((Gap / MinBoth)*100).ToString();
         }
         else
         {
-            temp = MaxBoth - value;
+            Gap = MaxBoth - value;
             Drawing_Height = (value - MinBoth) * Scale_Fitness;
-            percentOff = ((temp / MaxBoth)*100).ToString();
+            percentOff = ((Gap / MaxBoth)*100).ToString();
 
         }
         // Keeps one digit after the point, so "5.1234" becomes "5.1". Only '.' is searched, so
@@ -211,9 +211,9 @@ public class Viz_ObjectiveValue : VisualizeableStuff
     private void DrawCurrentSolution()
     {
 
-       int temp = 0;
+       int Label_Shift = 0;
        if ( ComplexMode )
-        temp = 50;
+        Label_Shift = 50;
        pixel = 0;
        actualIteration = -History + Data.Current_Iteration[Run_ID]+1;
        while (pixel < Drawing_Width-35)        
@@ -227,7 +227,7 @@ public class Viz_ObjectiveValue : VisualizeableStuff
                    if ( Run_ID == 0 )
                     WriteString(Left_Offset + 25 + pixel, 5, actualIteration.ToString());
                    else
-                    WriteString(Left_Offset + 25 + pixel+temp, 5, (actualIteration+temp).ToString());
+                    WriteString(Left_Offset + 25 + pixel+Label_Shift, 5, (actualIteration+Label_Shift).ToString());
             }
             pixel += 10;        
             actualIteration += Data.OV_Iterations_Per_Pixel*10;
@@ -326,10 +326,10 @@ public class Viz_ObjectiveValue : VisualizeableStuff
         if ( Data.OV_Draw_Histogram )
         {
             Set_ST_Color(Run_ID, 0.9f);
-            int temp = 0;
+            int Bar_Shift = 0;
             // In ComplexMode, run 0's bars sit 8 pixels left of the other runs' bars.
             if ( ComplexMode && Run_ID == 0 )
-               temp = 8;
+               Bar_Shift = 8;
     
             int[] Histogram = new int[MyHeight];
             for (i = 0; i < MyHeight; i++)
@@ -352,8 +352,8 @@ public class Viz_ObjectiveValue : VisualizeableStuff
                     // Bar length is the natural log of the bucket count: 1 hit draws nothing and
                     // 100 hits about 4.6 pixels. A line is emitted for every hit, so later, longer
                     // bars overdraw earlier ones on the same row.
-                    OpenGL.glVertex2d(Left_Offset + Drawing_Width - 20 - temp + Math.Log(Histogram[(int)Drawing_Height]), 25 + Drawing_Height);                 
-                    OpenGL.glVertex2d(Left_Offset + Drawing_Width - 20 - temp, 25 + Drawing_Height);                     
+                    OpenGL.glVertex2d(Left_Offset + Drawing_Width - 20 - Bar_Shift + Math.Log(Histogram[(int)Drawing_Height]), 25 + Drawing_Height);                 
+                    OpenGL.glVertex2d(Left_Offset + Drawing_Width - 20 - Bar_Shift, 25 + Drawing_Height);                     
                 }
             }
              

@@ -135,7 +135,7 @@ public class Viz_ProblemSpecific : VisualizeableStuff
 
     private void DrawQAP()
     {
-        int ID;
+        int Point_Size;
         int run;
         int i;
         float Line_Width;
@@ -154,11 +154,11 @@ public class Viz_ProblemSpecific : VisualizeableStuff
             ScaleY = (float)((MyHeight - 60.0f) / (Data.Instance_Size));
 
             if (ScaleX < ScaleY)
-                ID = (int)ScaleX;
+                Point_Size = (int)ScaleX;
             else
-                ID = (int)ScaleY;
+                Point_Size = (int)ScaleY;
 
-            OpenGL.glPointSize(ID);
+            OpenGL.glPointSize(Point_Size);
             #endregion
 
             #region QAP Matrix A

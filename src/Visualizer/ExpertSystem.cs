@@ -50,8 +50,8 @@ namespace Visualizer
             string Solution_Quality = "";
             double Run1_OV;
             double Run2_OV;
-            bool X;
-            bool Y;
+            bool Same;
+            bool Run1_Better;
             // Each run's best value is its objective value at its Best_Iteration. These two locals
             // are overwritten by the averages further down, after the best-value verdict has been
             // written.
@@ -79,18 +79,18 @@ namespace Visualizer
             
             if (Data.Support_Visual_Comparison)
             {
-                X = false;
+                Same = false;
                 // Values less than 0.001 apart count as equal, so 100.0004 and 100.0 tie. This
-                // test runs before the better/worse test, so Y only decides between values that
-                // really differ.
+                // test runs before the better/worse test, so Run1_Better only decides between
+                // values that really differ.
                 if (Math.Abs(Run1_OV - Run2_OV) < 1E-3)
-                    X = true;
+                    Same = true;
                 
-                Y = false;
-                // Y means Run 1 is better in the problem's direction: lower when minimizing,
-                // higher when maximizing. When neither X nor Y holds, Run 2 is reported as better.
+                Run1_Better = false;
+                // Run 1 is better in the problem's direction: lower when minimizing, higher when
+                // maximizing. When neither Same nor Run1_Better holds, Run 2 is reported as better.
                 if ((Data.Is_Minimizing && Run1_OV < Run2_OV) || (!Data.Is_Minimizing && Run1_OV > Run2_OV))
-                    Y = true;
+                    Run1_Better = true;
 
                 // Based on the "Solution Quality" of BF data
                 if (Data.Is_Minimizing)
@@ -98,32 +98,32 @@ namespace Visualizer
                 else 
                     Solution_Quality += "In this [maximizing] problem:\n";
 
-                if (X)
+                if (Same)
                     Solution_Quality += "  [both Run 1 and Run 2] achieved the [same] `best found' objective value.\n";
-                else if (Y)
+                else if (Run1_Better)
                     Solution_Quality += "  [Run 1] found [better] `best found' objective value than [Run 2].\n";
                 else
                     Solution_Quality += "  [Run 2] found [better] `best found' objective value than [Run 1].\n";
 
                 
-                // X, Y and the two locals are reused for the averages. The best-value verdict
-                // above must already be written before they are overwritten.
-                X = false;
+                // Same, Run1_Better and the two locals are reused for the averages. The best-value
+                // verdict above must already be written before they are overwritten.
+                Same = false;
                 Run1_OV = Data.Average_OV[0];
                 Run2_OV = Data.Average_OV[1];
                 
                 if (Math.Abs(Run1_OV - Run2_OV) < 1E-3)
-                    X = true;
+                    Same = true;
                 
-                Y = false;
+                Run1_Better = false;
                 if ((Data.Is_Minimizing && Run1_OV < Run2_OV) || (!Data.Is_Minimizing && Run1_OV > Run2_OV))
-                    Y = true;
+                    Run1_Better = true;
 
                 
                 // Based on the "Average Solution Quality" data
-                if (X)
+                if (Same)
                     Solution_Quality += "  On average, [both Run 1 and Run 2] are equal.\n";
-                else if (Y)
+                else if (Run1_Better)
                     Solution_Quality += "  On average [Run 1] is [better] than [Run 2].\n";
                 else
                     Solution_Quality += "  On average [Run 2] is [better] than [Run 1].\n";

@@ -2050,17 +2050,17 @@ namespace Visualizer {
                 #region Search Trajectory
                 case 0:
                     this.Text = "Control Panel - Search Trajectory";
-                    Int32 tempRange1, tempRange2;
+                    Int32 badRange, averageRange;
                     // ST_Contour_Map holds cumulative thresholds; the nested splitters need the
                     // width of each band instead. Example: [100, 300, 600] gives Good 100, Average
                     // 200 and Bad 300.
-                    tempRange1 = (Data.ST_Contour_Map[2] - Data.ST_Contour_Map[1]);
-                    tempRange2 = (Data.ST_Contour_Map[1] - Data.ST_Contour_Map[0]);
+                    badRange = (Data.ST_Contour_Map[2] - Data.ST_Contour_Map[1]);
+                    averageRange = (Data.ST_Contour_Map[1] - Data.ST_Contour_Map[0]);
                     splitContainerGood.SplitterDistance = Data.ST_Contour_Map[0]; // Good
                     // A splitter distance must be positive, and each panel has a minimum size of
                     // 1, so an empty or inverted band is shown as 1.
-                    splitContainerAverage.SplitterDistance = (tempRange2 > 0 ? tempRange2 : 1); // Average
-                    splitContainerBad.SplitterDistance = (tempRange1 > 0 ? tempRange1 : 1); // Bad
+                    splitContainerAverage.SplitterDistance = (averageRange > 0 ? averageRange : 1); // Average
+                    splitContainerBad.SplitterDistance = (badRange > 0 ? badRange : 1); // Bad
                     // Color arrays are stored as [0]=R, [1]=G, [2]=B, [3]=A, while FromArgb takes
                     // alpha first.
                     cmdGoodColor.BackColor = splitContainerGood.Panel1.BackColor = System.Drawing.Color.FromArgb(

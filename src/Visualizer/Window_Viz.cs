@@ -534,13 +534,13 @@ namespace Visualizer
             // Rounding up keeps the plot within the width. The divisor is positive only when the
             // width exceeds 60 pixels.
             int longest_number_of_iterations = (Data.Number_of_Entries[0] > Data.Number_of_Entries[1] ? Data.Number_of_Entries[0] : Data.Number_of_Entries[1]);
-            int twice_available_width_for_ov = ((window_visualization[Data._OV].Visualization).Width / 2) - 30;
+            int available_width_for_ov = ((window_visualization[Data._OV].Visualization).Width / 2) - 30;
             if ((!Data.Juxtapose[Data._OV]) && (Data.Draw_Trajectory[0]) && (Data.Draw_Trajectory[1]))
             {
-                twice_available_width_for_ov = twice_available_width_for_ov * 2;
+                available_width_for_ov = available_width_for_ov * 2;
             }
 
-            Data.OV_Iterations_Per_Pixel = (int)Math.Ceiling((double)longest_number_of_iterations / (double)twice_available_width_for_ov);
+            Data.OV_Iterations_Per_Pixel = (int)Math.Ceiling((double)longest_number_of_iterations / (double)available_width_for_ov);
 
             Data.OV_Delta_Fitness = 10; // do not draw anything less than 1 Delta fitness...
             Data.OV_Percentage = true;
@@ -923,25 +923,23 @@ namespace Visualizer
         /// </summary>
         private void ScaleIterationBar()
         {
-            int LargerWidth, SmallerWidth;
+            int Width1, Width2;
             if (Data.Number_of_Entries[0] == Data.Number_of_Entries[1])
             {
-                LargerWidth = SmallerWidth = twoTrajectories.Panel1.Width;
+                Width1 = Width2 = twoTrajectories.Panel1.Width;
             }
             else if (Data.Number_of_Entries[0] > Data.Number_of_Entries[1])
             {
-                LargerWidth = twoTrajectories.Panel1.Width;
-                SmallerWidth = (int)((float)Data.Number_of_Entries[1] / (float)(Data.Number_of_Entries[0]) * LargerWidth) + 3;
+                Width1 = twoTrajectories.Panel1.Width;
+                Width2 = (int)((float)Data.Number_of_Entries[1] / (float)(Data.Number_of_Entries[0]) * Width1) + 3;
             }
             else
             {
-                // In this branch run 2 is longer. SmallerWidth holds the full width for bar 2 and
-                // LargerWidth the scaled width for bar 1, so the names fit only the branch above.
-                SmallerWidth = twoTrajectories.Panel1.Width;
-                LargerWidth = (int)((float)Data.Number_of_Entries[0] / (float)Data.Number_of_Entries[1] * SmallerWidth) + 3;
+                Width2 = twoTrajectories.Panel1.Width;
+                Width1 = (int)((float)Data.Number_of_Entries[0] / (float)Data.Number_of_Entries[1] * Width2) + 3;
             }
-            iterationBar1.Width = LargerWidth;
-            iterationBar2.Width = SmallerWidth;
+            iterationBar1.Width = Width1;
+            iterationBar2.Width = Width2;
         }
 
         /// <summary>

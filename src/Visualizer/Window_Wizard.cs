@@ -1615,7 +1615,7 @@ namespace Visualizer
 
 		private bool CurrentStageOkay()
 		{
-			string Temp = "";
+			string Conflict = "";
 			switch (CurrentStage)
 			{
 				case 0:
@@ -1627,10 +1627,10 @@ namespace Visualizer
 						return false;
 					}
 					this.errorProvider.SetError(this.cmdBrowseAndAdd, "");
-					Temp = ValidateRunLogHeaders();
-					if (!Temp.Equals("ok"))
+					Conflict = ValidateRunLogHeaders();
+					if (!Conflict.Equals("ok"))
 					{
-						this.errorProvider.SetError(this.lstRunLogs, "One or more run log files that you've selected is/are not compatible!\nThe first conflicting RunLog found by the validator is: " + Temp);
+						this.errorProvider.SetError(this.lstRunLogs, "One or more run log files that you've selected is/are not compatible!\nThe first conflicting RunLog found by the validator is: " + Conflict);
 						return false;
 					}
 					this.errorProvider.SetError(this.lstRunLogs, "");
@@ -2022,11 +2022,11 @@ namespace Visualizer
 					{
 						//Load iteration_n's AP_Solution
 						NewData.Potential_AP[PotentialAP_Index] = new int[NewData.Instance_Size];                            
-						String Temp = SR.ReadLine();
+						String Line = SR.ReadLine();
 						char[] MyChar = { ',', '\n', '\r' };
-						string[] Temp2 = Temp.Split(MyChar);
+						string[] Tokens = Line.Split(MyChar);
 						for (int j = 0; j < NewData.Instance_Size; j++)
-							NewData.Potential_AP[PotentialAP_Index][j] = int.Parse(Temp2[j]);
+							NewData.Potential_AP[PotentialAP_Index][j] = int.Parse(Tokens[j]);
 						//Load iteration_n's Feasibility
                         NewData.Potential_AP_Is_Feasible[PotentialAP_Index] = NewData.itob(SR);
 						//Load iteration_n's OV
@@ -2159,14 +2159,14 @@ namespace Visualizer
 								{
 									if (StepSize * 2 < AverageStep)	StepSize *= 2;
 									// Opportunity to create clusters...
-									string Temporary = lstAPRaw.Items[i - 1].ToString(), Temporary2 = lstAPRaw.Items[i].ToString();
-									Temporary = Temporary.Substring(0, Temporary.IndexOf('\t'));
-									Temporary2 = Temporary2.Substring(0, Temporary2.IndexOf('\t'));
-									if (!Temporary2.Equals(Temporary))
+									string Previous_Pair = lstAPRaw.Items[i - 1].ToString(), Current_Pair = lstAPRaw.Items[i].ToString();
+									Previous_Pair = Previous_Pair.Substring(0, Previous_Pair.IndexOf('\t'));
+									Current_Pair = Current_Pair.Substring(0, Current_Pair.IndexOf('\t'));
+									if (!Current_Pair.Equals(Previous_Pair))
 									{										
-										string z = lstAPRaw.Items[i].ToString();
-										z = z.Substring(z.IndexOf('\t') + 1, z.Length - z.IndexOf('\t') - 1);
-										int Selected = int.Parse(z);
+										string Index_Text = lstAPRaw.Items[i].ToString();
+										Index_Text = Index_Text.Substring(Index_Text.IndexOf('\t') + 1, Index_Text.Length - Index_Text.IndexOf('\t') - 1);
+										int Selected = int.Parse(Index_Text);
 										FromPotentialAPtoSelectedAP(j, Selected);
 										AverageOV = (AverageOV * j + NewData.AP_OV[j]) / (j + 1);
 										AverageD = (AverageD * j + NewData.AP_D_wrt_BF[j]) / (j + 1);
@@ -2180,17 +2180,17 @@ namespace Visualizer
 								// Later code must loop to AP_Size and not to Length.
 								NewData.AP_Size = j;
 								// Compute R_global
-                                double Temp = 0.0, Temp2 = 0.0, Temp3 = 0.0;
+                                double Covariance = 0.0, Deviation_D = 0.0, Deviation_OV = 0.0;
 								for (int i = 0; i < NewData.AP_Size; i++)
 								{
-									Temp += (NewData.AP_OV[i] - AverageOV) * (NewData.AP_D_wrt_BF[i] - AverageD);
-									Temp3 += Math.Pow(NewData.AP_OV[i] - AverageOV, 2.0);
-									Temp2 += Math.Pow(NewData.AP_D_wrt_BF[i] - AverageD, 2.0);
+									Covariance += (NewData.AP_OV[i] - AverageOV) * (NewData.AP_D_wrt_BF[i] - AverageD);
+									Deviation_OV += Math.Pow(NewData.AP_OV[i] - AverageOV, 2.0);
+									Deviation_D += Math.Pow(NewData.AP_D_wrt_BF[i] - AverageD, 2.0);
 								}
-								Temp /= NewData.AP_Size; // Normalize it
-								Temp3 = Math.Sqrt(Temp3 / NewData.AP_Size);
-								Temp2 = Math.Sqrt(Temp2 / NewData.AP_Size);
-								NewData.R_FD_Global = Temp / (Temp3 * Temp2);
+								Covariance /= NewData.AP_Size; // Normalize it
+								Deviation_OV = Math.Sqrt(Deviation_OV / NewData.AP_Size);
+								Deviation_D = Math.Sqrt(Deviation_D / NewData.AP_Size);
+								NewData.R_FD_Global = Covariance / (Deviation_OV * Deviation_D);
 								// And finally, update the labels...
                                 lblAPInfo1.Text = "Total Number Of Entries: " + NewData.Digit_Grouping(TotalEntries);
                                 lblAPInfo2.Text = "Probably Local Optima: " + NewData.Digit_Grouping(lstAPRaw.Items.Count);
@@ -2530,12 +2530,12 @@ namespace Visualizer
 							NewData.x = NewData.Distance[RunCount][0][0];
 							NewData.y = 0;
 						}
-						double temp = Math.Sqrt(Math.Pow(NewData.x - NewData.AP_Coordinate[j][0], 2) + Math.Pow(NewData.y - NewData.AP_Coordinate[j][1], 2));
+						double screen_distance = Math.Sqrt(Math.Pow(NewData.x - NewData.AP_Coordinate[j][0], 2) + Math.Pow(NewData.y - NewData.AP_Coordinate[j][1], 2));
 						for (int k = 0; k < NumberOfNearestAP; k++)
 						{
-							if (temp < sorted_distance[k])
+							if (screen_distance < sorted_distance[k])
 							{
-								sorted_distance[k] = temp;
+								sorted_distance[k] = screen_distance;
 								pseudo_sorted[k] = j;
 								break;
 							}
@@ -2574,15 +2574,15 @@ namespace Visualizer
 					// Every entry spans 8 lines: solution, feasibility, OV, time stamp, tag, two
 					// solver-specific fields, and one unused line. PickAPPoints reads the same
 					// layout.
-					String Temp1 = SR.ReadLine();
-					String TempLine2 = SR.ReadLine();
+					String Field1 = SR.ReadLine();
+					String Field2 = SR.ReadLine();
 					SR.ReadLine();
 					// Only TS, ILS and SA fill their extra series; an empty field counts as 0. Min
 					// and max start at 0 from array creation, so each range always includes 0.
 					if (NewData.Solver_Name[RunCount].Equals("TS"))
 					{
-						if (Temp1.Length > 0)
-							NewData.Tabu_Tenure[RunCount][i] = int.Parse(Temp1);
+						if (Field1.Length > 0)
+							NewData.Tabu_Tenure[RunCount][i] = int.Parse(Field1);
 						else NewData.Tabu_Tenure[RunCount][i] = 0;
 						if (NewData.Tabu_Tenure[RunCount][i] > NewData.Max_Tabu_Tenure[RunCount])
 							NewData.Max_Tabu_Tenure[RunCount] = NewData.Tabu_Tenure[RunCount][i];
@@ -2591,28 +2591,28 @@ namespace Visualizer
 					}
 					else if (NewData.Solver_Name[RunCount].Equals("ILS"))
 					{
-						if (Temp1.Length > 0)
-							NewData.Perturbation[RunCount][i] = int.Parse(Temp1);
+						if (Field1.Length > 0)
+							NewData.Perturbation[RunCount][i] = int.Parse(Field1);
 						else NewData.Perturbation[RunCount][i] = 0;
 						if (NewData.Perturbation[RunCount][i] > NewData.Max_Perturbation[RunCount])
 							NewData.Max_Perturbation[RunCount] = NewData.Perturbation[RunCount][i];
 						if (NewData.Perturbation[RunCount][i] < NewData.Min_Perturbation[RunCount])
 							NewData.Min_Perturbation[RunCount] = NewData.Perturbation[RunCount][i];
-						if (TempLine2.Length > 0)
-							NewData.ILS_New_LO[RunCount][i] = int.Parse(TempLine2);
+						if (Field2.Length > 0)
+							NewData.ILS_New_LO[RunCount][i] = int.Parse(Field2);
 						else NewData.ILS_New_LO[RunCount][i] = 0;
 					}
 					else if (NewData.Solver_Name[RunCount].Equals("SA"))
 					{
-						if (Temp1.Length > 0)
-							NewData.Temperature[RunCount][i] = int.Parse(Temp1);
+						if (Field1.Length > 0)
+							NewData.Temperature[RunCount][i] = int.Parse(Field1);
 						else NewData.Temperature[RunCount][i] = 0;
 						if (NewData.Temperature[RunCount][i] > NewData.Max_Temperature[RunCount])
 							NewData.Max_Temperature[RunCount] = NewData.Temperature[RunCount][i];
 						if (NewData.Temperature[RunCount][i] < NewData.Min_Temperature[RunCount])
 							NewData.Min_Temperature[RunCount] = NewData.Temperature[RunCount][i];
-						if (TempLine2.Length > 0)
-							NewData.Toss_Value[RunCount][i] = int.Parse(TempLine2);
+						if (Field2.Length > 0)
+							NewData.Toss_Value[RunCount][i] = int.Parse(Field2);
 						else NewData.Toss_Value[RunCount][i] = 0;
 						if (NewData.Toss_Value[RunCount][i] > NewData.Max_Toss_Value[RunCount])
 							NewData.Max_Toss_Value[RunCount] = NewData.Toss_Value[RunCount][i];
@@ -2656,17 +2656,17 @@ namespace Visualizer
 						NewData.Distance[RunCount][i][j] /= (int) this.numericUpDownDistanceMultiplier.Value;
 				}
 				// Pass 2 to compute correlation coefficient
-				double Temp = 0.0, Temp2 = 0.0, Temp3 = 0.0;
+				double Covariance = 0.0, Deviation_D = 0.0, Deviation_OV = 0.0;
 				for (int i = 0; i < NewData.Number_of_Entries[RunCount]; i++)
 				{
-					Temp += (NewData.OV[RunCount][i] - AverageOV) * (NewData.D_wrt_BestAP[RunCount][i] - AverageD);
-					Temp3 += Math.Pow(NewData.OV[RunCount][i] - AverageOV, 2.0);
-					Temp2 += Math.Pow(NewData.D_wrt_BestAP[RunCount][i] - AverageD, 2.0);
+					Covariance += (NewData.OV[RunCount][i] - AverageOV) * (NewData.D_wrt_BestAP[RunCount][i] - AverageD);
+					Deviation_OV += Math.Pow(NewData.OV[RunCount][i] - AverageOV, 2.0);
+					Deviation_D += Math.Pow(NewData.D_wrt_BestAP[RunCount][i] - AverageD, 2.0);
 				}
-				Temp /= NewData.Number_of_Entries[RunCount]; // Normalize it
-				Temp3 = Math.Sqrt(Temp3 / NewData.Number_of_Entries[RunCount]);
-				Temp2 = Math.Sqrt(Temp2 / NewData.Number_of_Entries[RunCount]);
-				NewData.R_FD[RunCount] = Temp / (Temp3 * Temp2);
+				Covariance /= NewData.Number_of_Entries[RunCount]; // Normalize it
+				Deviation_OV = Math.Sqrt(Deviation_OV / NewData.Number_of_Entries[RunCount]);
+				Deviation_D = Math.Sqrt(Deviation_D / NewData.Number_of_Entries[RunCount]);
+				NewData.R_FD[RunCount] = Covariance / (Deviation_OV * Deviation_D);
 				SR.Close();
 			}
 			WaitScreen_Hide();
