@@ -42,8 +42,8 @@ public void LayoutIndividualAP(int CurrentNode, int SpreadValue, int MaxIteratio
 
    // Random start within about ±SpreadValue/2, so SpreadValue 100 gives -49..50. SpreadValue must
    // be nonzero or the modulo throws.
-   Data.AP_Coordinate[CurrentNode][0] = SpreadValue/2 - Data. rand.Next()% (SpreadValue);
-   Data.AP_Coordinate[CurrentNode][1] = SpreadValue/2 - Data. rand.Next()% (SpreadValue); 
+   Data.AP_Coordinate[CurrentNode][0] = SpreadValue/2 - Data.rand.Next()% (SpreadValue);
+   Data.AP_Coordinate[CurrentNode][1] = SpreadValue/2 - Data.rand.Next()% (SpreadValue); 
    LowestSoFar = 1073676289;
     for (i = 0; i < MaxIteration; i++)
     {
@@ -148,7 +148,7 @@ public void PreparePostOptimization(int _StepSize)
     
     
     
-    Optimized = new System.Boolean[Data.AP_Size];
+    Optimized = new bool[Data.AP_Size];
 
     for (int i = 0; i < Data.AP_Size; i++)
        Optimized[i] = false;
@@ -459,8 +459,7 @@ private double ComputeNonAPLocalSpringTension(int Run_ID, int CurrentNode)
    
     for (i = 0; i < 3; i++)
     {    
-         double temp = EdgeLength(Run_ID, -1, n[i]);
-         dist += Math.Abs(temp - Data.Distance[Run_ID][Current_Iteration][n[i]]);                  
+         dist += Math.Abs(EdgeLength(Run_ID, -1, n[i]) - Data.Distance[Run_ID][Current_Iteration][n[i]]);                  
     }
 
     return dist;              
