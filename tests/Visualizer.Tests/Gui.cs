@@ -33,7 +33,8 @@ namespace Visualizer.Tests
         }
 
         /// <summary>
-        /// Runs answer once on the next modal dialog that opens.
+        /// Runs answer once on the next modal dialog that opens, and on a file dialog only once its
+        /// folder is listed.
         /// </summary>
         public static void WhenDialogOpens(Action<Form> answer)
         {
@@ -41,7 +42,7 @@ namespace Visualizer.Tests
             timer.Tick += (s, e) =>
             {
                 Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
-                if (dialog == null)
+                if (dialog == null || Listing(dialog))
                     return;
                 timer.Dispose();
                 try
@@ -55,6 +56,23 @@ namespace Visualizer.Tests
                 }
             };
             timer.Start();
+        }
+
+        /// <summary>
+        /// True while Mono's file dialog reads its folder on a thread of its own; that thread hands
+        /// the list to the dialog's window, so closing the dialog before then ends the process. Once
+        /// the thread has ended, one pass of the message loop puts the list in the dialog.
+        /// </summary>
+        static bool Listing(Form dialog)
+        {
+            Control fileView = dialog.Controls.Cast<Control>().FirstOrDefault(c => c.GetType().Name == "MWFFileView");
+            if (fileView == null)
+                return false;
+            Thread worker = Get<Thread>(Get<object>(fileView, "vfs"), "worker");
+            if (worker != null && worker.IsAlive)
+                return true;
+            Application.DoEvents();
+            return false;
         }
 
         /// <summary>
